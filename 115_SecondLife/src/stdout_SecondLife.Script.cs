@@ -1,0 +1,17 @@
+namespace SecondLife {
+    using LSLInteger = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger;
+    using LSLFloat = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat;
+    public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass {
+        public Script() {
+        }
+        
+        /// <summary>
+        /// Runs once when the default state is entered.
+        /// </summary>
+        public void default_event_state_entry() {
+            // Mode 19 is ANIM_ON, LOOP and SMOOTH combined; face -1 covers all sides; 1x1 frames
+            // with zero start and length scroll at 0.05 per second.
+            this.llSetTextureAnim(19, -1, ((int)(new LSLInteger(1))), ((int)(new LSLInteger(1))), ((double)((double)(new LSLInteger(0)))), ((double)((double)(new LSLInteger(0)))), ((double)(new LSLFloat(0.05))));
+        }
+    }
+}

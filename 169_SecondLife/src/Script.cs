@@ -1,0 +1,30 @@
+namespace SecondLife
+{
+	public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
+	{
+		/// <summary>
+		/// counter holds the inventory index of the next texture to show; it starts at 0 so the
+		/// first touch shows the first stored texture.
+		/// </summary>
+		public Script()
+		{
+			counter = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
+		}
+		public void default_event_state_entry()
+		{
+			// Lets avatars without edit rights drop textures into the contents.
+			llAllowInventoryDrop((int)OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.TRUE);
+		}
+		public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)
+		{
+			llSetTexture((string)llGetInventoryName((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)), (int)counter), (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)));
+			counter += (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
+			// Wraps back to 0 after the last texture. If textures are removed so counter is
+			// already past the end, it still resets here.
+			if ((bool)((counter >= llGetInventoryNumber((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))))))
+			{
+				counter = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
+			}
+		}
+	}
+}

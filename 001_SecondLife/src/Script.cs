@@ -2,6 +2,12 @@ using OpenSim.Region.ScriptEngine.Shared;
 
 namespace SecondLife {
  public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass {
+  public LSL_Types.LSLFloat INTERVAL;
+  public LSL_Types.LSLInteger DIRECT;
+  public LSL_Types.LSLInteger MAX;
+  public LSL_Types.LSLInteger MIN;
+  public LSL_Types.LSLInteger STEP;
+  public LSL_Types.LSLInteger cnt;
   /// <summary>
   /// The limits are in steps, not degrees.
   /// </summary>

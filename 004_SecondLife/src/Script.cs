@@ -1,6 +1,6 @@
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 using OpenSim.Region.ScriptEngine.Shared;
-using OpenSim.Region.ScriptEngine.Shared.LSL_Types;
+using static OpenSim.Region.ScriptEngine.Shared.LSL_Types;
 
 namespace SecondLife
 {

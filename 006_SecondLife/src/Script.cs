@@ -10,6 +10,10 @@ namespace SecondLife
 {
     public partial class Script : ScriptBaseClass
     {
+        public LSL_Types.LSLInteger Switch;
+        public LSL_Types.LSLInteger side;
+        public LSL_Types.Vector3 red;
+        public LSL_Types.Vector3 white;
         /// <summary>
         /// Switch guards against re-entry: while TRUE, another touch takes the else branch and
         /// resets the colour instead of replaying the message.

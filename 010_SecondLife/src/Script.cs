@@ -9,6 +9,8 @@ using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 
 public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
 {
+    public LSLInteger liftAmount;
+    public LSLInteger isUp;
     public Script()
     {
         liftAmount = -new LSLInteger(5);

@@ -5,6 +5,12 @@ namespace SecondLife
     using static OpenSim.Region.ScriptEngine.Shared.LSL_Types;
     public partial class Script: OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
     {
+        public LSLString @object;
+        public LSLString sound;
+        public Vector3 relativePosOffset;
+        public Vector3 relativeVel;
+        public Quaternion relativeRot;
+        public LSLInteger startParam;
         public Script()
         {
             this.@object = new LSLString("ADA Color/Text Solution");

@@ -1,5 +1,8 @@
 namespace SecondLife {
 	public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass {
+		public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString anim_Standing;
+		public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString anim_Walking;
+		public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString aoOwner;
 		public Script() {
 			anim_Standing = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Standing3");
 			anim_Walking = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("walk-017");

@@ -11,6 +11,8 @@ namespace SecondLife
 {
     public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
     {
+        public LSL_Vector target;
+        public LSL_Vector offset;
 
         public Script()
         {

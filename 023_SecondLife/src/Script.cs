@@ -10,6 +10,8 @@ namespace SecondLife
 {
     public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
     {
+        public LSL_Types.LSLInteger index;
+        public LSL_Types.LSLString query;
         public Script()
         {
             index = new LSL_Types.LSLInteger(0);

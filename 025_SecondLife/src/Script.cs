@@ -5,6 +5,10 @@ namespace SecondLife
 {
     public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
     {
+        public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Switch;
+        public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger side;
+        public OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 green;
+        public OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 red;
         public Script()
         {
             this.Switch = FALSE;

@@ -1,4 +1,4 @@
-using OpenSim.Region.ScriptEngine.Shared.LSL_Types;
+using static OpenSim.Region.ScriptEngine.Shared.LSL_Types;
 
 namespace SecondLife
 {

@@ -1,5 +1,5 @@
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
-using OpenSim.Region.ScriptEngine.Shared.LSL_Types;
+using static OpenSim.Region.ScriptEngine.Shared.LSL_Types;
 using OpenSim.Region.ScriptEngine.Shared.ScriptEvent;
 using OpenSim.Region.ScriptEngine.Shared;
 using OpenSim.Region.ScriptEngine.Shared.Api;

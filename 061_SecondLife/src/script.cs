@@ -5,7 +5,7 @@ using OpenSim.Region.ScriptEngine.Shared;
 using OpenSim.Region.ScriptEngine.Shared.Api;
 using OpenSim.Region.ScriptEngine.Shared.Api.Runtime;
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
-using OpenSim.Region.ScriptEngine.Shared.LSL_Types;
+using static OpenSim.Region.ScriptEngine.Shared.LSL_Types;
 using OpenMetaverse;
 using LSLFloat = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat;
 using LSLInteger = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger;

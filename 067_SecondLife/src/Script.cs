@@ -6,7 +6,7 @@ using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 using LSLInteger = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger;
 using LSLString = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString;
 using LSLFloat = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat;
-using OpenSim.Region.ScriptEngine.Shared.LSL_Types;
+using static OpenSim.Region.ScriptEngine.Shared.LSL_Types;
 
 namespace SecondLife
 {

@@ -13,6 +13,8 @@ using LSL_Vector = OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3;
 
 namespace SecondLife {
     public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass {
+        public LSL_Vector TARGET;
+        public LSL_Vector ROT;
         public Script() {
             TARGET = new LSL_Vector(-0.5, (LSL_Integer)0, -0.1);
             ROT = new LSL_Vector((LSL_Integer)0, -90, (LSL_Integer)0);

@@ -2,6 +2,8 @@ namespace SecondLife
 {
     public partial class Script : global::OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
     {
+        public global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 target;
+        public global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 offset;
         /// <summary>
         /// The target is a fixed region position, so a teleporter placed in another region still
         /// sends avatars to (109,200,23) there.

@@ -11,6 +11,10 @@ namespace SecondLife
 {
 	public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
 	{
+		public LSL_Integer Switch;
+		public LSL_Integer side;
+		public LSL_Vector green;
+		public LSL_Vector white;
 		public Script()
 		{
 			Switch = ScriptBaseClass.FALSE;

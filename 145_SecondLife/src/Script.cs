@@ -1,5 +1,5 @@
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
-using OpenSim.Region.ScriptEngine.Shared.LSL_Types;
+using static OpenSim.Region.ScriptEngine.Shared.LSL_Types;
 using OpenSim.Region.ScriptEngine.Shared.Instance;
 namespace SecondLife
 {

@@ -10,6 +10,8 @@ using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 namespace SecondLife {
 public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
 {
+    public LSL_Types.Vector3 target;
+    public LSL_Types.Vector3 offset;
     public Script()
     {
         target = new LSL_Types.Vector3((LSLInteger)(168), (LSLInteger)(224), (LSLInteger)(23));

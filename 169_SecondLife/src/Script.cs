@@ -2,6 +2,7 @@ namespace SecondLife
 {
 	public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
 	{
+		public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger counter;
 		/// <summary>
 		/// counter holds the inventory index of the next texture to show; it starts at 0 so the
 		/// first touch shows the first stored texture.

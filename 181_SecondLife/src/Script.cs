@@ -3,7 +3,6 @@ using OpenSim.Region.ScriptEngine.Shared;
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 using LSLInteger=OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger;
 using LSLFloat=OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat;
-using LSLLong=OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLLong;
 using LSLString=OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString;
 using LSLList=OpenSim.Region.ScriptEngine.Shared.LSL_Types.list;
 using LSLKey=OpenSim.Region.ScriptEngine.Shared.LSL_Types.key;

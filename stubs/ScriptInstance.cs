@@ -70,8 +70,7 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
         /// <summary>The `SecondLife.Script` class of a part's assembly, built beside this one.</summary>
         public static Type LoadPart(string part)
         {
-            string dir = Path.GetDirectoryName(typeof(ScriptInstance).Assembly.Location);
-            return Assembly.LoadFrom(Path.Combine(dir, part + ".dll")).GetType("SecondLife.Script", true);
+            return Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, part + ".dll")).GetType("SecondLife.Script", true);
         }
 
         public string ScriptName
@@ -228,7 +227,7 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
             if (who == null) return;
             Part.Sitter = null;
             who.Movement = "Standing";
-            who.Animations.Clear();
+            who.Animations.Remove("sit");
             World.Show(who.Name + " stands up");
             Post("changed", 32);
         }

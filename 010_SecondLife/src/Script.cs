@@ -13,7 +13,7 @@ public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.Scri
     public LSLInteger isUp;
     public Script()
     {
-        liftAmount = -new LSLInteger(5);
+        liftAmount = new LSLInteger(5);
         isUp = -new LSLInteger(0);
     }
 

@@ -50,6 +50,7 @@ public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseCl
 		// and the results report reads score i+1 for name i.
 		gAllScores += gScore;
 		gScore = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
+		gQuestion = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("");
 		// The dialog listener stays off when no one is taking the quiz, so stray replies on CHAN
 		// are ignored.
 		llListenControl((int)Handle, (int)OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.FALSE);
@@ -154,7 +155,7 @@ llResetScript();
 				if (llGetSubString((string)data, (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) == (string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Q"))
 				{
 					// Successive Q lines are joined with newlines, so one question can span
-					// several notecard lines. gQuestion is cleared only after an answer arrives.
+					// several notecard lines. gQuestion is cleared after an answer and in init().
 					gQuestion += llGetSubString((string)data, (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (int)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))) + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("\n");
 					gLine++;
 					gQID = llGetNotecardLine((string)gCard, (int)gLine);

@@ -197,15 +197,16 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
 
         public void llSetPrimitiveParams(list rules)
         {
-            object[] r = rules.Data;
             int i = 0;
-            Func<object> next = () => i < r.Length ? r[i++] : null;
-            while (i < r.Length)
+            Func<object> next = () => rules.At(i++);
+            Func<int> nextInt = () => llList2Integer(rules, i++);
+            Func<double> nextFloat = () => llList2Float(rules, i++);
+            while (i < rules.Length)
             {
-                int code = LSL_Types.ParseInt(list.ToText(next()));
+                int code = nextInt();
                 if (code == PRIM_TEXTURE)
                 {
-                    int face = Int(next()); string tex = list.ToText(next());
+                    int face = nextInt(); string tex = list.ToText(next());
                     object repeats = next(), offsets = next(), rot = next();
                     foreach (int f in Part.FacesOf(face)) Part.Textures[f] = tex;
                     Show("texture '" + tex + "' on " + Face(face) + ", repeats " + list.ToText(repeats)
@@ -213,9 +214,9 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
                 }
                 else if (code == PRIM_COLOR)
                 {
-                    int face = Int(next()); object c = next(); double a = Float(next());
+                    int face = nextInt(); object c = next();
                     llSetColor((Vector3)c, face);
-                    llSetAlpha(a, face);
+                    llSetAlpha(nextFloat(), face);
                 }
                 else if (code == PRIM_SIZE)
                 {
@@ -226,13 +227,13 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
                 else if (code == PRIM_ROTATION) llSetRot((Quaternion)next());
                 else if (code == PRIM_PHYSICS)
                 {
-                    Part.Physics = Int(next()) != 0;
+                    Part.Physics = nextInt() != 0;
                     Show("physics " + (Part.Physics ? "on" : "off"));
                 }
-                else if (code == PRIM_TEXT) llSetText(list.ToText(next()), (Vector3)next(), Float(next()));
+                else if (code == PRIM_TEXT) llSetText(list.ToText(next()), (Vector3)next(), nextFloat());
                 else
                 {
-                    int n = RuleArgs(code, r, i);
+                    int n = RuleArgs(code, rules, i);
                     var args = new List<string>();
                     for (int k = 0; k < n; k++) args.Add(list.ToText(next()));
                     Show("prim rule " + code + ": " + string.Join(", ", args));
@@ -241,12 +242,12 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
         }
 
         /// <summary>How many values follow a rule code that the prim only shows.</summary>
-        static int RuleArgs(int code, object[] r, int i)
+        int RuleArgs(int code, list rules, int i)
         {
             switch (code)
             {
                 case PRIM_TYPE:
-                    int type = i < r.Length ? LSL_Types.ParseInt(list.ToText(r[i])) : 0;
+                    int type = llList2Integer(rules, i);
                     return 1 + (type <= 2 ? 6 : type == 3 ? 5 : type == 7 ? 2 : 11);
                 case PRIM_BUMP_SHINY: return 3;
                 case PRIM_FULLBRIGHT: case PRIM_TEXGEN: case PRIM_GLOW: return 2;
@@ -255,9 +256,6 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
                 default: return 1;
             }
         }
-
-        static int Int(object o) { return o is LSLFloat || o is double ? (int)Convert.ToDouble(o is LSLFloat ? ((LSLFloat)o).value : o) : LSL_Types.ParseInt(list.ToText(o)); }
-        static double Float(object o) { return LSL_Types.ParseFloat(list.ToText(o)); }
 
         public Vector3 llGetPos() { return Part.Position; }
 

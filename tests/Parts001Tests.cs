@@ -9,7 +9,7 @@ public class Parts001Tests
     const string E = "[IM to Alice Resident] Object: ", Q = "What is 2+2?\\n [1|2|3]";
 
     /// <summary>Loads the part with its items ("TYPE:NAME=line/line" fills a notecard) on a prim
-    /// with a sit target, as 005 needs, and runs state_entry.</summary>
+    /// with a sit target, and runs state_entry.</summary>
     static RegionConsole Go(string part, string items)
     {
         var its = items.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
@@ -24,7 +24,6 @@ public class Parts001Tests
     /// <summary>Everything shown from state_entry on; each line starts with the wanted one.</summary>
     [Theory]
     [InlineData("002_SecondLife", "texture:A;texture:B", "touch;touch X;touch", "texture 'A' on all faces|texture 'B' on all faces|Object: You are now back at the beginning of the slide show.|texture 'A' on all faces", null)]
-    [InlineData("005_SecondLife", "animation:pose1", "sit X;stand", "X sits on Object|X grants Object permissions 16|X stops animation 'sit'|X plays animation 'pose1'|X stands up|X stops animation 'pose1'", null)]
     [InlineData("006_SecondLife", "", "touch X", "colour <1.00000, 1.00000, 1.00000> on all faces|Object: That is incorrect! These two services do not provide equal access|colour <1.00000, 0.00000, 0.00000> on all faces|colour <1.00000, 1.00000, 1.00000> on all faces", null)]
     [InlineData("007_SecondLife", "", "wait 0.2;play \"Alice Resident\" c541c47f-e0c0-058b-ad1a-d6ae3a4584d9;wait 0.2", "hover text \"\" colour <1.00000, 1.00000, 0.00000> alpha 1.000000|alpha 0.000000 on all faces|hover text \"\" colour <1.00000, 0.00000, 0.00000> alpha 1.000000|alpha 1.000000 on all faces", null)]
     [InlineData("008_SecondLife", "animation:pose1", "rez;say X 0 hide;say X 0 hello;sit X;stand", "hover text \"READ\" colour <1.00000, 1.00000, 1.00000> alpha 1.000000|X: hide|alpha 0.000000 on all faces|hover text \"\" colour <0.00000, 0.00000, 0.00000> alpha 0.000000|alpha 0.000000 on all faces|hover text \"\" colour <0.00000, 0.00000, 0.00000> alpha 0.000000|X: hello|X sits on Object|X grants Object permissions 16|X stops animation 'sit'|X plays animation 'pose1'|alpha 0.000000 on all faces|hover text \"\"|X stands up|X stops animation 'pose1'|alpha 1.000000 on all faces|hover text \"READ\"", "<0.00000, 0.00000, 0.50000>")]

@@ -48,6 +48,7 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
         public Scene World;
         public SceneObjectPart Part;
         public Type ScriptType;
+        public string ScriptName;
         public ScriptBaseClass Script;
         public string State = "default";
         public Queue<EventParams> Queue = new Queue<EventParams>();
@@ -64,6 +65,7 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
             World = world;
             Part = part;
             ScriptType = scriptType;
+            ScriptName = scriptName;
             Part.Inventory[scriptName] = new InventoryItem { Type = 10, Name = scriptName };
         }
 
@@ -71,11 +73,6 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
         public static Type LoadPart(string part)
         {
             return Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, part + ".dll")).GetType("SecondLife.Script", true);
-        }
-
-        public string ScriptName
-        {
-            get { return Part.Inventory.Values.First(i => i.Type == 10).Name; }
         }
 
         public bool Running
@@ -103,11 +100,6 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
         public void Post(string name, params object[] args)
         {
             if (Running) Queue.Enqueue(new EventParams(name, args, new List<DetectInfo>()));
-        }
-
-        public void Post(List<DetectInfo> detected, string name, params object[] args)
-        {
-            if (Running) Queue.Enqueue(new EventParams(name, args, detected));
         }
 
         /// <summary>Runs the queued events, one at a time, until none is left.</summary>
@@ -191,7 +183,8 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
 
         public void Touch(ScenePresence who, int face, LSL_Types.Vector3 st)
         {
-            Post(new List<DetectInfo> { new DetectInfo { Avatar = who, Face = face, ST = st } }, "touch_start", 1);
+            var detected = new List<DetectInfo> { new DetectInfo { Avatar = who, Face = face, ST = st } };
+            if (Running) Queue.Enqueue(new EventParams("touch_start", new object[] { 1 }, detected));
             Run();
         }
 

@@ -57,10 +57,11 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
 
         static string F(double d) { return new LSLFloat(d).ToString(); }
 
+        /// <summary>The name of an avatar or of this object, else the key itself.</summary>
         string NameOf(string key)
         {
-            ScenePresence a = World.AvatarByKey(key);
-            return a != null ? a.Name : key == Part.Key ? Part.Name : key;
+            string name = llKey2Name(key);
+            return name != "" ? name : key;
         }
 
         static string Face(int face) { return face == ALL_SIDES ? "all faces" : "face " + face; }
@@ -81,19 +82,24 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
 
         // ---- Chat ----
 
+        void Chat(int channel, string verb, string text)
+        {
+            Show((channel == 0 ? "" : "[channel " + channel + "] ") + Me + verb + " " + text);
+        }
+
         public void llSay(int channel, string text)
         {
-            Show((channel == 0 ? "" : "[channel " + channel + "] ") + Me + ": " + text);
+            Chat(channel, ":", text);
         }
 
         public void llWhisper(int channel, string text)
         {
-            Show((channel == 0 ? "" : "[channel " + channel + "] ") + Me + " whispers: " + text);
+            Chat(channel, " whispers:", text);
         }
 
         public void llShout(int channel, string text)
         {
-            Show((channel == 0 ? "" : "[channel " + channel + "] ") + Me + " shouts: " + text);
+            Chat(channel, " shouts:", text);
         }
 
         public void llOwnerSay(string text)

@@ -77,6 +77,14 @@ namespace OpenSim.Framework
                 case "sit":
                     Script.Sit(World.Avatar(w[1]));
                     break;
+                case "sittarget":
+                    Part.SetSitTarget(new LSL_Types.Vector3(num(1), num(2), num(3)), new LSL_Types.Quaternion(0, 0, 0, 1));
+                    break;
+                case "link":
+                    Match l = Regex.Match(line, "^\\s*link\\s+(-?\\d+)\\s?(.*)$");
+                    if (!l.Success) throw new ArgumentException("link NUM TEXT");
+                    Script.Post("link_message", 2, int.Parse(l.Groups[1].Value, Inv), l.Groups[2].Value, LSL_Types.NULL_KEY);
+                    break;
                 case "stand":
                     Script.Stand();
                     break;

@@ -61,6 +61,14 @@ namespace OpenSim.Region.Framework.Scenes
         /// <summary>The inventory, in name order.</summary>
         public SortedDictionary<string, InventoryItem> Inventory = new SortedDictionary<string, InventoryItem>(StringComparer.Ordinal);
 
+        /// <summary>Sets the sit target as llSitTarget does: a zero offset removes it.</summary>
+        public void SetSitTarget(LSL_Types.Vector3 offset, LSL_Types.Quaternion rot)
+        {
+            SitTargetSet = offset != new LSL_Types.Vector3(0, 0, 0);
+            SitOffset = offset;
+            SitRotation = rot;
+        }
+
         public IEnumerable<InventoryItem> Items(int type)
         {
             return Inventory.Values.Where(i => type == -1 || i.Type == type);

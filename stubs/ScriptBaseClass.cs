@@ -318,9 +318,7 @@ namespace OpenSim.Region.ScriptEngine.Shared.ScriptBase
 
         public void llSitTarget(Vector3 offset, Quaternion rot)
         {
-            Part.SitTargetSet = offset != ZERO_VECTOR;
-            Part.SitOffset = offset;
-            Part.SitRotation = rot;
+            Part.SetSitTarget(offset, rot);
         }
 
         public void llSetSitText(string text) { Part.SitText = text; Show("sit text \"" + text + "\""); }

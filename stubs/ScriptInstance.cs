@@ -209,7 +209,8 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
             Part.Sitter = who;
             who.Movement = "Sitting";
             who.Animations.Add("sit");
-            World.Show(who.Name + " sits on " + Part.Name);
+            // On a sit target the avatar is put at the prim's position plus the offset turned by its rotation.
+            World.Show(who.Name + " sits on " + Part.Name + (Part.SitTargetSet ? " and is put at " + (Part.Position + Part.SitOffset * Part.Rotation) : ""));
             Post("changed", 32);
             Run();
         }

@@ -66,11 +66,9 @@ public class EngineTests
     [Fact]
     public void SitAsksPermissionBeforeAnimatingAndStandStops()
     {
-        var r = Parts.Load("005_SecondLife", "animation:dance");
-        r.Part.SitTargetSet = true;
-        r.Script.Start();
-        var sat = r.Run("sit X");
-        Assert.Equal(new[] { "X sits on Object", "X grants Object permissions 16", "X stops animation 'sit'", "X plays animation 'dance'" }, sat);
+        var r = Parts.Start("005_SecondLife", "animation:dance");
+        var sat = r.Run("sittarget 0 0 0.5", "sit X");
+        Assert.Equal(new[] { "X sits on Object and is put at <128.00000, 128.00000, 25.50000>", "X grants Object permissions 16", "X stops animation 'sit'", "X plays animation 'dance'" }, sat);
         Assert.Equal(new[] { "dance" }, r.World.Avatar("X").Animations);
         r.Run("stand");
         Assert.Empty(r.World.Avatar("X").Animations);

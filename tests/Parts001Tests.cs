@@ -8,15 +8,14 @@ public class Parts001Tests
 {
     const string E = "[IM to Alice Resident] Object: ", Q = "What is 2+2?\\n [1|2|3]";
 
-    /// <summary>Loads the part with its items ("TYPE:NAME=line/line" fills a notecard) on a prim
-    /// with a sit target, and runs state_entry.</summary>
+    /// <summary>Loads the part with its items ("TYPE:NAME=line/line" fills a notecard) and runs
+    /// state_entry.</summary>
     static RegionConsole Go(string part, string items)
     {
         var its = items.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
         var r = Parts.Load(part, its.Select(i => i.Split('=')[0]).ToArray());
         foreach (var i in its.Where(i => i.Contains("=")))
             r.Part.Inventory[i.Split('=')[0].Split(':')[1]].Lines = i.Split('=')[1].Split('/').ToList();
-        r.Part.SitTargetSet = true;
         r.Script.Start();
         return r;
     }
@@ -38,7 +37,7 @@ public class Parts001Tests
     [InlineData("018_SecondLife", "animation:pose1", "sit X", "X sits on Object|X grants Object permissions 16|X stops animation 'sit'|X plays animation 'pose1'", "<-0.07855, 0.03381, 0.09499> <0.00000, 0.00000, 0.70711, -0.70711>")]
     [InlineData("018_SecondLife", "", "sit X", "X sits on Object|X grants Object permissions 16", null)]
     [InlineData("019_SecondLife", "", "anim \"Alice Resident\" Standing;anim \"Alice Resident\" Walking;anim \"Alice Resident\" Flying;anim \"Alice Resident\" Flying", "Alice Resident grants Object permissions 16|Alice Resident plays animation 'Standing3'|Alice Resident stops animation 'Standing3'|Alice Resident plays animation 'walk-017'|Alice Resident stops animation 'walk-017'", null)]
-    [InlineData("020_SecondLife", "", "move 150 230 20;touch X;sit X", "hover text \"\" colour <0.00000, 0.00000, 0.00000> alpha 1.000000|sit text \"Teleport\"|Object: Please right-click and select Teleport|X sits on Object|X stands up", "<11.00000, 6.00000, 2.00000>")]
+    [InlineData("020_SecondLife", "", "move 150 230 20;touch X;sit X", "hover text \"\" colour <0.00000, 0.00000, 0.00000> alpha 1.000000|sit text \"Teleport\"|Object: Please right-click and select Teleport|X sits on Object and is put at <161.00000, 236.00000, 22.00000>|X stands up", null)]
     [InlineData("021_SecondLife", "animation:pose1", "sit X;stand", "X sits on Object|X grants Object permissions 16|X stops animation 'sit'|X plays animation 'pose1'|X stands up", "<-0.51851, 0.67803, -0.24021> <0.62361, 0.33333, -0.33333, -0.62361>")]
     [InlineData("022_SecondLife", "", "clock 15:47:00;wait 30", "Object turns to <0.00000, 0.00000, -0.81915, 0.57358>", null)]
     [InlineData("023_SecondLife", "notecard:DetectableWarning=Line A/Line B", "touch;wait 10;touch", "hover text \"Touch me to\\nHear me read the Tale of the Detectable Warning.\" colour <1.00000, 1.00000, 1.00000>|Object: Line A|Object: Line B|Object: Line A", null)]
@@ -111,10 +110,8 @@ public class Parts001Tests
         var r = Go("016_SecondLife", "notecard:Route=a|128|128|25|Welcome aboard|bell|c|l/b|130|128|25|This is the pond|quack|c|l");
         Assert.Contains("hover text \"Initialising... \\n50%\" colour <1.00000, 1.00000, 1.00000> alpha 1.000000", r.World.Lines);
         Assert.Equal("Object: Ready", r.World.Lines.Last());
-        r.Run("sit X");
-        r.Script.Post("link_message", 0, 0, "sit", "");
         var w = new[] { "Object whispers: Please stay seated. Waiting 10 seconds for a passenger", "[channel 3454] Object shouts: rezswan", "Object: Welcome aboard", "Object plays sound 'bell' at volume 1.000000", "Object: This is the pond", "Object plays sound 'quack' at volume 1.000000", "Object arrives at <130.00000, 128.00000, 25.00000>", "Object whispers: X thank you for taking the tour", "X stands up", "Object: Tour stopped.  It will disappear in one minute" };
-        var got = r.Run(Enumerable.Repeat("wait 0.05", 8).ToArray());
+        var got = r.Run(new[] { "sit X", "link 0 sit" }.Concat(Enumerable.Repeat("wait 0.05", 8)).ToArray());
         Assert.Equal(w, got.Where(w.Contains));
         r.Run("wait 60");
         Assert.True(r.Part.Deleted);

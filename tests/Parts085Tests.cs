@@ -61,7 +61,7 @@ public class Parts085Tests
         Assert.Equal(start, r.World.Lines);
         Assert.Equal("<-0.50000, 0.00000, -0.10000>", r.Part.SitOffset.ToString());
         Assert.Equal("<0.00000, -0.70711, 0.00000, 0.70711>", r.Part.SitRotation.ToString());
-        Assert.Equal(new[] { "X sits on Object", "X grants Object permissions 16", "X stops animation 'sit'", "X plays animation 'sit'", "alpha 0.000000 on all faces" },
+        Assert.Equal(new[] { "X sits on Object and is put at <127.50000, 128.00000, 24.90000>", "X grants Object permissions 16", "X stops animation 'sit'", "X plays animation 'sit'", "alpha 0.000000 on all faces" },
             r.Run("sit X"));
         Assert.Equal(new[] { "sit" }, r.World.Avatar("X").Animations);
         Assert.True(r.Part.Alphas.All(a => a == 0));

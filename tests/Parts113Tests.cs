@@ -66,11 +66,10 @@ public class Parts113Tests
         r.Part.Rotation = new LSL_Types.Quaternion(0, 0, 0.70710678, 0.70710678);
         r.Script.Start();
         Assert.Equal("Teleport", r.Part.SitText);
-        Assert.Equal("<0.00000, -9.00000, 3.00000>", r.Part.SitOffset.ToString());
         Assert.Equal(new[] { "Object: Please right-click and select Teleport" }, r.Run("touch X"));
-        Assert.Equal(new[] { "A sits on Object", "A stands up" }, r.Run("sit A"));
+        var sat = new[] { "A sits on Object and is put at <109.00000, 200.00000, 23.00000>", "A stands up" };
+        Assert.Equal(sat, r.Run("sit A"));
         Assert.Null(r.Part.Sitter);
-        r.Run("move 100 190 20");
-        Assert.Equal("<10.00000, -9.00000, 3.00000>", r.Part.SitOffset.ToString());
+        Assert.Equal(sat, r.Run("move 100 190 20", "sit A"));
     }
 }

@@ -53,20 +53,19 @@ public class Parts141Tests
     }
 
     [Theory]
-    [InlineData("158", 100, 200, 20, "<24.00000, -68.00000, 3.00000>", "move 160 220 23", "<4.00000, -8.00000, 0.00000>")]
-    [InlineData("163", 20, 100, 20, "<27.00000, -8.00000, 4.00000>", "move 20 100 24", "<27.00000, -8.00000, 0.00000>")]
-    public void Teleport(string p, double x, double y, double z, string offset, string move, string moved)
+    [InlineData("158", 100, 200, 20, "move 160 220 23", "<168.00000, 224.00000, 23.00000>")]
+    [InlineData("163", 20, 100, 20, "move 20 100 24", "<28.00000, 127.00000, 24.00000>")]
+    public void Teleport(string p, double x, double y, double z, string move, string landing)
     {
         var r = Parts.Load(p + "_SecondLife");
         double h = Math.Sqrt(0.5);
         r.Part.Position = new LSL_Types.Vector3(x, y, z);
         r.Part.Rotation = new LSL_Types.Quaternion(0, 0, h, h);
         r.Script.Start();
-        Assert.Equal(offset, r.Part.SitOffset.ToString());
-        Assert.Equal(new[] { "X sits on Object", "X stands up" }, r.Run("sit X"));
+        var sat = new[] { "X sits on Object and is put at " + landing, "X stands up" };
+        Assert.Equal(sat, r.Run("sit X"));
         Assert.Null(r.Part.Sitter);
-        r.Run(move);
-        Assert.Equal(moved, r.Part.SitOffset.ToString());
+        Assert.Equal(sat, r.Run(move, "sit X"));
     }
 
     [Fact]

@@ -117,6 +117,16 @@ public class Parts001Tests
         Assert.True(r.Part.Deleted);
     }
 
+    [Fact]
+    public void TourSkipsAHeaderLineAndEndsAfterTheLastStop()
+    {
+        var r = Go("016_SecondLife", "notecard:Route=Name|x|y|z|Text/a|128|128|25|Welcome aboard|bell|c|l/b|130|128|25|This is the pond|quack|c|l");
+        Assert.Equal("Object: Ready", r.World.Lines.Last());
+        var got = r.Run(new[] { "sit X", "link 0 sit" }.Concat(Enumerable.Repeat("wait 0.05", 8)).ToArray());
+        Assert.Contains("Object: This is the pond", got);
+        Assert.Equal("Object: Tour stopped.  It will disappear in one minute", got.Last());
+    }
+
     class Sign { [Translate] public string Text = "Welcome"; public string Id = "s1"; }
 
     [Fact]

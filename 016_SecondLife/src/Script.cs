@@ -169,10 +169,10 @@ if (!_2_if_ConstChecker_) {
 base.state("Paused");
 }
 }
+i++;
+}
 else {
 base.state("Paused");
-}
-i++;
 }
 kGetIndexLines = base.llGetNotecardLine(NOTECARD, i);
 }
@@ -344,11 +344,11 @@ public void speaking_event_state_entry() {
 // Advancing here makes speaking a pass-through state: it either ends the tour or loads the next
 // target and returns to moving.
 count++;
-// The tour ends once count passes the card's line count minus one. With 5 lines the stops are 0 to
-// 4, and count 5 goes to end.
-bool _8_if_ConstChecker_ = !(count > iIndexLines - 1);
+// The tour ends once count passes the number of stops minus one. With 5 stops they are 0 to 4, and
+// count 5 goes to end.
+bool _8_if_ConstChecker_ = !(count > base.llGetListLength(lCoordinate) - 1);
 if (!_8_if_ConstChecker_) base.state("end");
-_8_if_ConstChecker_ = !(count <= iIndexLines - 1);
+_8_if_ConstChecker_ = !(count <= base.llGetListLength(lCoordinate) - 1);
 if (!_8_if_ConstChecker_) {
 // The vector is stored in the list and read back through its string form.
 TargetLocation = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3)base.llList2String(lCoordinate, count);

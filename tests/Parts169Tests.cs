@@ -63,7 +63,7 @@ public class Parts169Tests
         Assert.Equal(new[] { "texture 'A' on face 1", "texture 'B' on face 1" }, r.Run("touch", "touch"));
         r.Part.Inventory.Remove("B");
         r.Part.Inventory.Remove("C");
-        Assert.Equal(new[] { "texture '' on face 1", "texture 'A' on face 1" }, r.Run("touch", "touch"));
+        Assert.Equal(new[] { "texture 'A' on face 1", "texture 'A' on face 1" }, r.Run("touch", "touch"));
     }
 
     [Fact]

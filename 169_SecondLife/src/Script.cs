@@ -18,14 +18,14 @@ namespace SecondLife
 		}
 		public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)
 		{
-			llSetTexture((string)llGetInventoryName((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)), (int)counter), (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)));
-			counter += (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 			// Wraps back to 0 after the last texture. If textures are removed so counter is
-			// already past the end, it still resets here.
+			// already past the end, it resets here before the texture is fetched.
 			if ((bool)((counter >= llGetInventoryNumber((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))))))
 			{
 				counter = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
 			}
+			llSetTexture((string)llGetInventoryName((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)), (int)counter), (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)));
+			counter += (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 		}
 	}
 }

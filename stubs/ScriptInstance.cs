@@ -185,7 +185,6 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
         {
             var detected = new List<DetectInfo> { new DetectInfo { Avatar = who, Face = face, ST = st } };
             if (Running) Queue.Enqueue(new EventParams("touch_start", new object[] { 1 }, detected));
-            Run();
         }
 
         /// <summary>Chat from an avatar (a dialog button is chat on the dialog's channel).</summary>
@@ -194,7 +193,6 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
             if (channel == 0) World.Show(who.Name + ": " + message);
             foreach (Listen l in Listens.ToList())
                 if (l.Hears(channel, who, message)) Post("listen", channel, who.Name, who.Key, message);
-            Run();
         }
 
         public int AddListen(int channel, string name, string key, string message)
@@ -212,7 +210,6 @@ namespace OpenSim.Region.ScriptEngine.Shared.Instance
             // On a sit target the avatar is put at the prim's position plus the offset turned by its rotation.
             World.Show(who.Name + " sits on " + Part.Name + (Part.SitTargetSet ? " and is put at " + (Part.Position + Part.SitOffset * Part.Rotation) : ""));
             Post("changed", 32);
-            Run();
         }
 
         public void Stand()

@@ -19,26 +19,26 @@ namespace SecondLife
     }
     public void default_event_timer()
     {
-    LSL_Float DEGREES_7 = new LSL_Float(0);
+    LSL_Float degrees = new LSL_Float(0);
 
-    LSL_Integer WC_12 = llFloor(llGetWallclock());
+    LSL_Integer wallclock = llFloor(llGetWallclock());
 
     // Integer division drops the seconds, so the hand only advances in whole minutes. Example:
     // 3725 seconds gives 62 minutes.
-    LSL_Integer MINS_11 = llFloor(WC_12 / 60);
+    LSL_Integer mins = llFloor(wallclock / 60);
 
-    LSL_Integer HOURS_35 = llFloor(MINS_11 / 60);
+    LSL_Integer hours = llFloor(mins / 60);
 
     // Removing whole hours leaves 0 to 59 minutes, so the angle stays between 0 and 354 degrees.
-    MINS_11 -= (int)(HOURS_35 * 60);
+    mins -= (int)(hours * 60);
 
-    DEGREES_7 = (LSL_Float)(MINS_11 * 6);
+    degrees = (LSL_Float)(mins * 6);
 
     // The Z angle is negated so the hand turns clockwise seen from above.
-    Vector3 E_18 = new Vector3(0, 0, -DEGREES_7);
-    E_18 *= DEG_TO_RAD;
-    Quaternion Q_20 = llEuler2Rot(E_18);
-    llSetLocalRot(Q_20);
+    Vector3 euler = new Vector3(0, 0, -degrees);
+    euler *= DEG_TO_RAD;
+    Quaternion rot = llEuler2Rot(euler);
+    llSetLocalRot(rot);
     }
 }
 

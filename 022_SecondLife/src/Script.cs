@@ -28,7 +28,7 @@ LSL_Types.LSLInteger day_hours = llFloor((today_minutes / ((int)60)));
         // 59.
         today_minutes -= ((int)(day_hours * ((int)60)));
 LSL_Types.Vector3 euler;
-LSL_Types.Quaternion key;
+LSL_Types.Quaternion rot;
         // Hour 12 stays 12 and gives 360 degrees, the same pose as 0.
         if (day_hours > ((int)12))
         {
@@ -80,8 +80,8 @@ LSL_Types.Quaternion key;
         // Euler angles for llEuler2Rot are in radians, so the degree value is scaled by PI/180
         // here.
         euler *= 0.01745329238474369;
-        key = llEuler2Rot(euler);
-        llSetLocalRot(key);
+        rot = llEuler2Rot(euler);
+        llSetLocalRot(rot);
     }
 
 }

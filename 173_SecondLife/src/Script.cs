@@ -48,8 +48,7 @@ namespace SecondLife
             // colour is 1, scale 2, bounce 4, wind 8, follow source 16, follow velocity 32, target
             // 64 and emissive 256. Each switch must be exactly 0 or 1, or its product spills into
             // other bits.
-            OpenSim.Region.ScriptEngine.Shared.LSL_Types.list temp__special_comma_id_00ff = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(0, Emissive*256 | Bounce*4 | Interpolate_Colour*1 | Interpolate_Scale*2 | Wind*8 | Follow_Source*16 | Follow_Velocity*32 | Target*64, 1, Start_Colour, 3, End_Colour, 2, Start_Alpha, 4, End_Alpha, 5, Start_Scale, 6, End_Scale, 9, Pattern, 15, Count, 13, Rate, 7, Age, 8, Acceleration, 16, Radius, 17, Minimum_Speed, 18, Maximum_Speed, 20, Target_Key, 22, Begin_Angle, 23, End_Angle, 21, Omega, 19, Life, 12, Texture);
-            base.llParticleSystem(temp__special_comma_id_00ff);
+            base.llParticleSystem(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(0, Emissive*256 | Bounce*4 | Interpolate_Colour*1 | Interpolate_Scale*2 | Wind*8 | Follow_Source*16 | Follow_Velocity*32 | Target*64, 1, Start_Colour, 3, End_Colour, 2, Start_Alpha, 4, End_Alpha, 5, Start_Scale, 6, End_Scale, 9, Pattern, 15, Count, 13, Rate, 7, Age, 8, Acceleration, 16, Radius, 17, Minimum_Speed, 18, Maximum_Speed, 20, Target_Key, 22, Begin_Angle, 23, End_Angle, 21, Omega, 19, Life, 12, Texture));
             OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Max_Particles;
             // This is an estimate of particles alive at once: age times count per burst divided by
             // seconds per burst. With the values set in MyParticle it is 4 * 1 / 0.2 = 20, far

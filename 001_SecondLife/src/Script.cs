@@ -26,6 +26,6 @@ namespace SecondLife {
   /// counts net steps from the start, so the swing spans -28 to +42 degrees. The equality checks
   /// hold because cnt always moves by exactly one.
   /// </summary>
-  public void swing_event_timer(){llSetRot(llGetRot() * llEuler2Rot(((LSL_Types.LSLInteger)DIRECT) * new LSL_Types.Vector3((double)((LSL_Types.LSLInteger)new LSL_Types.LSLInteger(0)),(double)((LSL_Types.LSLInteger)STEP),(double)((LSL_Types.LSLInteger)new LSL_Types.LSLInteger(0))) * DEG_TO_RAD));cnt += ((LSL_Types.LSLInteger)DIRECT);bool if_test_1 = !((bool)(cnt == MAX));if (!if_test_1){DIRECT = -new LSL_Types.LSLInteger(1);}else{if_test_1 = !((bool)(cnt == MIN));if (!if_test_1){DIRECT = new LSL_Types.LSLInteger(1);}}}
+  public void swing_event_timer(){llSetRot(llGetRot() * llEuler2Rot(((LSL_Types.LSLInteger)DIRECT) * new LSL_Types.Vector3((double)((LSL_Types.LSLInteger)new LSL_Types.LSLInteger(0)),(double)((LSL_Types.LSLInteger)STEP),(double)((LSL_Types.LSLInteger)new LSL_Types.LSLInteger(0))) * DEG_TO_RAD));cnt += ((LSL_Types.LSLInteger)DIRECT);if ((bool)(cnt == MAX)){DIRECT = -new LSL_Types.LSLInteger(1);}else if ((bool)(cnt == MIN)){DIRECT = new LSL_Types.LSLInteger(1);}}
  }
 }

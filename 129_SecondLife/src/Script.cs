@@ -1,9 +1,9 @@
 using OpenSim.Region.ScriptEngine.Shared;
-using LSL = OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass;
+using ScriptBaseClass = OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass;
 
 namespace SecondLife
 {
-    public class Script : LSL
+    public class Script : ScriptBaseClass
     {
             /// <summary>
             /// This runs once per touch start, whatever total_number is.

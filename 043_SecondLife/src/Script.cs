@@ -2,7 +2,6 @@ using OpenSim.Region.ScriptEngine.Shared;
 using LSL_Float     = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat;
 using LSL_Integer   = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger;
 using LSL_Key       = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString;
-using LSL_Keys      = OpenSim.Region.ScriptEngine.Shared.LSL_Types.list;
 using LSL_Rotation  = OpenSim.Region.ScriptEngine.Shared.LSL_Types.Quaternion;
 using LSL_String    = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString;
 using LSL_List      = OpenSim.Region.ScriptEngine.Shared.LSL_Types.list;

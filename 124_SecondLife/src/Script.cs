@@ -4,9 +4,6 @@ namespace SecondLife {
     using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
     using OpenMetaverse;
     using LSL_Types = OpenSim.Region.ScriptEngine.Shared.LSL_Types;
-    using LSL_String = System.String;
-    using LSL_Integer = System.Int32;
-    using LSL_Float = System.Single;
     
     public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass {
         

@@ -1,9 +1,6 @@
 using OpenSim.Region.ScriptEngine.Shared;
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 using OpenSim.Region.ScriptEngine.Shared.Api;
-using RotationQuaternion = OpenSim.Region.ScriptEngine.Shared.LSL_Types.Quaternion;
-using LSLIntegerField = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger;
-using LSLStringField = OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString;
 
 
 namespace SecondLife

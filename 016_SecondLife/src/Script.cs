@@ -97,8 +97,7 @@ _sittingRot = base.llEuler2Rot((ROT * 0.01745329238474369));
 base.llSitTarget(TARGET, _sittingRot);
 // Parameter 3 is PRIM_PHYSICS. Physics stays off while loading so the object does not drift before
 // the tour starts.
-object[] _1_llSetPrimitiveParams_ConstChecker_ = { 3, SecondLife.Script.FALSE };
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_1_llSetPrimitiveParams_ConstChecker_));
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.FALSE));
 // Buoyancy 1 cancels gravity, so the object does not fall when physics is switched on for travel.
 base.llSetBuoyancy(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 // Both requests go out together. The line count sets the 100% mark, and the line-0 request starts
@@ -120,25 +119,20 @@ OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString commandS;
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString linkS;
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger c;
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger prc;
-bool _2_if_ConstChecker_ = !(queryid == kNoteCardLines);
-if (!_2_if_ConstChecker_) {
+if (queryid == kNoteCardLines) {
 iIndexLines = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)data;
 }
-_2_if_ConstChecker_ = !(queryid == kGetIndexLines);
-if (!_2_if_ConstChecker_) {
+if (queryid == kGetIndexLines) {
 // "\n\n\n" is the end-of-file reply. Anything else is a route line.
-_2_if_ConstChecker_ = !(data != "\n\n\n");
-if (!_2_if_ConstChecker_) {
+if (data != "\n\n\n") {
 queryid = base.llGetNotecardLine(NOTECARD, i);
-object[] _2_llParseString2List_ConstChecker_ = { new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("|") };
 // Route lines are split on "|": field 0 is not read, 1 to 3 are x, y, z, 4 is the description, 5
 // the sound, 6 a command and 7 a link. Every field except the description has its whitespace
 // removed.
-linet = base.llParseString2List((string)data, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_2_llParseString2List_ConstChecker_), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[0]));
+linet = base.llParseString2List((string)data, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("|")), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[0]));
 xS = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)Getline(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 // Only lines with x above 0 become stops. A header or blank line fails here but still advances i.
-_2_if_ConstChecker_ = !(xS > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
-if (!_2_if_ConstChecker_) {
+if (xS > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) {
 yS = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)Getline(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(2));
 zS = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)Getline(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(3));
 desS = base.llList2String(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(4));
@@ -148,24 +142,18 @@ linkS = Getline(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteg
 coordD.x = xS;
 coordD.y = yS;
 coordD.z = zS;
-object[] _2_list_ConstChecker_ = { coordD };
-lCoordinate = lCoordinate + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_2_list_ConstChecker_);
-object[] _3_list_ConstChecker_ = { desS };
-lDescriptions = lDescriptions + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_3_list_ConstChecker_);
-object[] _4_list_ConstChecker_ = { soundS };
-lSounds = lSounds + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_4_list_ConstChecker_);
-object[] _5_list_ConstChecker_ = { commandS };
-lCommands = lCommands + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_5_list_ConstChecker_);
-object[] _6_list_ConstChecker_ = { linkS };
-lLinks = lLinks + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_6_list_ConstChecker_);
+lCoordinate = lCoordinate + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(coordD);
+lDescriptions = lDescriptions + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(desS);
+lSounds = lSounds + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(soundS);
+lCommands = lCommands + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(commandS);
+lLinks = lLinks + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(linkS);
 c = base.llGetListLength(lCoordinate);
 // Progress is stops loaded over card lines. For example, 3 stops from 8 lines gives round(37.5) =
 // 38%. It reaches 100 only if every line became a stop, and otherwise end of file moves to Paused
 // instead.
 prc = base.llRound((double)(double)((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)c / (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)iIndexLines * new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100)));
 base.llSetText((string)((new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Initialising... \n") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)prc) + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("%")), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
-_2_if_ConstChecker_ = !(prc == new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100));
-if (!_2_if_ConstChecker_) {
+if (prc == new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100)) {
 base.state("Paused");
 }
 }
@@ -181,15 +169,12 @@ kGetIndexLines = base.llGetNotecardLine(NOTECARD, i);
 public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number) {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger n;
 n = base.llGetListLength(lCoordinate);
-bool _2_if_ConstChecker_ = !(_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
-if (!_2_if_ConstChecker_) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("List is ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)n + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(" destinations long")));
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("List is ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)n + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(" destinations long")));
 // Touching leaves loading only once the stop count has reached the card's line count.
-_2_if_ConstChecker_ = !(n >= iIndexLines);
-if (!_2_if_ConstChecker_) {
+if (n >= iIndexLines) {
 base.state("Paused");
 }
-_2_if_ConstChecker_ = !(n < iIndexLines);
-if (!_2_if_ConstChecker_) {
+if (n < iIndexLines) {
 base.llSay(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Hang on a sec, still initialising..."));
 }
 }
@@ -225,8 +210,7 @@ base.llResetScript();
 }
 public void moving_event_state_entry() {
 // Physics must be on for llMoveToTarget to move the object.
-object[] _5_llSetPrimitiveParams_ConstChecker_ = { 3, SecondLife.Script.TRUE };
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_5_llSetPrimitiveParams_ConstChecker_));
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.TRUE));
 if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("State Moving entered, is pointing to target ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)TargetLocation));
 base.llLookAt(TargetLocation, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(2), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 // A description is announced when heading toward its stop, not on arrival. Stop 0's text plays
@@ -244,11 +228,9 @@ base.llSetTimerEvent((double)(double)INTERVAL);
 public void moving_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
 // Bit 32 is CHANGED_LINK, raised when an avatar sits down or stands up.
-bool _5_if_ConstChecker_ = !(change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32);
-if (!_5_if_ConstChecker_) {
+if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32) {
 av = base.llAvatarOnSitTarget();
-_5_if_ConstChecker_ = !av;
-if (!_5_if_ConstChecker_) {
+if (av) {
 base.state("moving");
 }
 else {
@@ -263,30 +245,23 @@ base.llResetScript();
 
 public void moving_event_timer() {
 timeout++;
-bool _4_if_ConstChecker_ = (!(timeout % new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(20) == new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)));
-if ((!_4_if_ConstChecker_)) base.llMessageLinked(-1, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("FLAP"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""));
-_4_if_ConstChecker_ = (!(_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)));
-if ((!_4_if_ConstChecker_)) base.llSetText((string)((new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Timeout... \n") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)timeout)), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
+if (timeout % new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(20) == new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llMessageLinked(-1, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("FLAP"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""));
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llSetText((string)((new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Timeout... \n") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)timeout)), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
 // Anything farther than 0.49999 m still counts as travelling. At exactly that distance neither
 // this test nor the arrival test below matches, and the tick does nothing.
-_4_if_ConstChecker_ = (!(base.llVecMag(base.llGetPos() - TargetLocation) > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)));
-if ((!_4_if_ConstChecker_)) {
+if (base.llVecMag(base.llGetPos() - TargetLocation) > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
 // After 600 ticks (30 s) without arriving, physical movement is abandoned and the object steps
 // there directly.
-_4_if_ConstChecker_ = (!(timeout > (double)(double)((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(30) / INTERVAL)));
-if ((!_4_if_ConstChecker_)) {
-_4_if_ConstChecker_ = (!(_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)));
-if ((!_4_if_ConstChecker_)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Timeout!")));
+if (timeout > (double)(double)((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(30) / INTERVAL)) {
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Timeout!")));
 base.state("setposition");
 };
 // The move target is only 1 m ahead along the heading. Stepping it forward each tick keeps speed
 // bounded instead of flinging the object across a long leg.
 base.llMoveToTarget((base.llVecNorm(TargetLocation - base.llGetPos()) * (float)(int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)) + base.llGetPos(), (double)(double)DAMPING);
 };
-_4_if_ConstChecker_ = (!(base.llVecMag(base.llGetPos() - TargetLocation) < (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)));
-if ((!_4_if_ConstChecker_)) {
-_4_if_ConstChecker_ = (!(_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)));
-if ((!_4_if_ConstChecker_)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("At location: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)base.llGetPos()));
+if (base.llVecMag(base.llGetPos() - TargetLocation) < (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("At location: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)base.llGetPos()));
 base.state("speaking");
 };
 }
@@ -297,18 +272,15 @@ i = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
 }
 public void setposition_event_state_entry() {
 // Physics is turned off because llSetPos does not move a physical object.
-object[] _7_llSetPrimitiveParams_ConstChecker_ = { 3, SecondLife.Script.FALSE };
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_7_llSetPrimitiveParams_ConstChecker_));
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.FALSE));
 base.llSetTimerEvent((double)(double)INTERVAL);
 }
 
 public void setposition_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
-bool _7_if_ConstChecker_ = !(change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32);
-if (!_7_if_ConstChecker_) {
+if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32) {
 av = base.llAvatarOnSitTarget();
-_7_if_ConstChecker_ = !av;
-if (!_7_if_ConstChecker_) {
+if (av) {
 base.llWhisper(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Please stay seated"));
 }
 else {
@@ -316,24 +288,19 @@ else {
 base.state("end");
 }
 }
-_7_if_ConstChecker_ = !(change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1);
-if (!_7_if_ConstChecker_) {
+if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1) {
 }
 }
 public void setposition_event_timer() {
-bool _7_if_ConstChecker_ = !(base.llVecMag(base.llGetPos() - TargetLocation) > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999));
-if (!_7_if_ConstChecker_) {
-_7_if_ConstChecker_ = !(_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
-if (!_7_if_ConstChecker_) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("setposition llLookAt: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)TargetLocation));
+if (base.llVecMag(base.llGetPos() - TargetLocation) > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("setposition llLookAt: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)TargetLocation));
 // Each tick steps 0.5 m toward the target. From 3 m away, six ticks bring the distance to 0, which
 // is about 0.3 s.
 base.llSetPos((base.llVecNorm(TargetLocation - base.llGetPos()) * (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.5)) + base.llGetPos());
 base.llLookAt(TargetLocation, (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(10), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(10));
 }
-_7_if_ConstChecker_ = !(base.llVecMag(base.llGetPos() - TargetLocation) < (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999));
-if (!_7_if_ConstChecker_) {
-_7_if_ConstChecker_ = !(_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
-if (!_7_if_ConstChecker_) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("At location: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)base.llGetPos()));
+if (base.llVecMag(base.llGetPos() - TargetLocation) < (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("At location: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)base.llGetPos()));
 base.state("speaking");
 }
 }
@@ -346,14 +313,11 @@ public void speaking_event_state_entry() {
 count++;
 // The tour ends once count passes the number of stops minus one. With 5 stops they are 0 to 4, and
 // count 5 goes to end.
-bool _8_if_ConstChecker_ = !(count > base.llGetListLength(lCoordinate) - 1);
-if (!_8_if_ConstChecker_) base.state("end");
-_8_if_ConstChecker_ = !(count <= base.llGetListLength(lCoordinate) - 1);
-if (!_8_if_ConstChecker_) {
+if (count > base.llGetListLength(lCoordinate) - 1) base.state("end");
+if (count <= base.llGetListLength(lCoordinate) - 1) {
 // The vector is stored in the list and read back through its string form.
 TargetLocation = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3)base.llList2String(lCoordinate, count);
-_8_if_ConstChecker_ = !(_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
-if (!_8_if_ConstChecker_) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("New Target: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)TargetLocation));
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("New Target: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)TargetLocation));
 base.state("moving");
 }
 }
@@ -367,9 +331,8 @@ base.llMessageLinked(-1, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInt
 base.llSetAlpha(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d), -1);
 base.llSetTimerEvent(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
-object[] _9_llSetPrimitiveParams_ConstChecker_ = { 3, SecondLife.Script.FALSE };
 // Physics off so the object stays where it stopped while waiting to be deleted.
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(_9_llSetPrimitiveParams_ConstChecker_));
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.FALSE));
 av = base.llAvatarOnSitTarget();
 if (av) {
 base.llWhisper(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (base.llKey2Name(av) + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(" thank you for taking the tour")));
@@ -383,19 +346,16 @@ base.llSetTimerEvent(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger
 }
 public void end_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
-bool _9_if_ConstChecker_ = !(change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32);
-if (!_9_if_ConstChecker_) {
+if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32) {
 av = base.llAvatarOnSitTarget();
-_9_if_ConstChecker_ = !av;
-if (!_9_if_ConstChecker_) {
+if (av) {
 base.llWhisper(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Please stay seated"));
 // Someone sitting during the final minute sends the object back to moving with count left
 // unchanged.
 base.state("moving");
 }
 }
-_9_if_ConstChecker_ = !(change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1);
-if (!_9_if_ConstChecker_) {
+if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1) {
 }
 }
 public void end_event_on_rez(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger param) {

@@ -10,8 +10,8 @@ namespace SecondLife {
     public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass {
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger _debug = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger REZ = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(3454);
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 TARGET = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.02));
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 ROT = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(90)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 TARGET = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.02));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 ROT = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(90)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.list Line = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[0]);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.list lCoordinate = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[0]);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.list lDescriptions = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[0]);
@@ -42,7 +42,7 @@ namespace SecondLife {
         /// </summary>
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger timeout = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat DAMPING = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.2);
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 TargetLocation = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 TargetLocation = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d));
         /// <summary>
         /// Seconds per timer tick. The 30 second leg limit is 30 / 0.05 = 600 ticks, and FLAP fires
         /// every 20 ticks, which is once a second.
@@ -80,24 +80,23 @@ base.llResetScript();
 }
 
 public void default_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
-if ((change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1))
+if ((change & CHANGED_INVENTORY))
 {
 }
 }
 
 public void default_event_state_entry() {
-base.llSetAlpha(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d), -1);
-base.llSetCameraEyeOffset(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(5))));
-base.llSetCameraAtOffset(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)));
+base.llSetAlpha(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d), ALL_SIDES);
+base.llSetCameraEyeOffset(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(5))));
+base.llSetCameraAtOffset(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)));
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.Quaternion _sittingRot;
 // ROT is in degrees, and the factor is PI/180. The -90 about Y becomes about -1.5708 radians.
 _sittingRot = base.llEuler2Rot((ROT * 0.01745329238474369));
 // A sit target must be set for llAvatarOnSitTarget to report the rider, and every later state
 // relies on that call.
 base.llSitTarget(TARGET, _sittingRot);
-// Parameter 3 is PRIM_PHYSICS. Physics stays off while loading so the object does not drift before
-// the tour starts.
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.FALSE));
+// Physics stays off while loading so the object does not drift before the tour starts.
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(PRIM_PHYSICS, SecondLife.Script.FALSE));
 // Buoyancy 1 cancels gravity, so the object does not fall when physics is switched on for travel.
 base.llSetBuoyancy(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 // Both requests go out together. The line count sets the 100% mark, and the line-0 request starts
@@ -108,7 +107,7 @@ base.llSay(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new O
 }
 
 public void default_event_dataserver(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString queryid, OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString data) {
-OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 coordD = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d));
+OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 coordD = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d));
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.list linet;
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat xS;
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat yS;
@@ -132,7 +131,7 @@ queryid = base.llGetNotecardLine(NOTECARD, i);
 linet = base.llParseString2List((string)data, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("|")), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[0]));
 xS = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)Getline(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 // Only lines with x above 0 become stops. A header or blank line fails here but still advances i.
-if (xS > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) {
+if (xS > (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) {
 yS = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)Getline(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(2));
 zS = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)Getline(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(3));
 desS = base.llList2String(linet, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(4));
@@ -151,8 +150,8 @@ c = base.llGetListLength(lCoordinate);
 // Progress is stops loaded over card lines. For example, 3 stops from 8 lines gives round(37.5) =
 // 38%. It reaches 100 only if every line became a stop, and otherwise end of file moves to Paused
 // instead.
-prc = base.llRound((double)(double)((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)c / (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)iIndexLines * new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100)));
-base.llSetText((string)((new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Initialising... \n") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)prc) + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("%")), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
+prc = base.llRound((double)((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)c / (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)iIndexLines * new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100)));
+base.llSetText((string)((new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Initialising... \n") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)prc) + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("%")), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
 if (prc == new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100)) {
 base.state("Paused");
 }
@@ -180,7 +179,7 @@ base.llSay(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new O
 }
 
 public void default_event_state_exit() {
-base.llSetText(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
+base.llSetText(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
 // The first stop becomes the first heading. This runs on every exit from default, whichever path
 // caused it.
 TargetLocation = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3)base.llList2String(lCoordinate, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
@@ -202,15 +201,14 @@ base.state("moving");
 }
 
 public void Paused_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
-// Bit 1 is CHANGED_INVENTORY. Editing the route card resets the script so the stops are loaded
-// again.
-if ((change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1)) {
+// Editing the route card resets the script so the stops are loaded again.
+if ((change & CHANGED_INVENTORY)) {
 base.llResetScript();
 }
 }
 public void moving_event_state_entry() {
 // Physics must be on for llMoveToTarget to move the object.
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.TRUE));
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(PRIM_PHYSICS, SecondLife.Script.TRUE));
 if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("State Moving entered, is pointing to target ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)TargetLocation));
 base.llLookAt(TargetLocation, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(2), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 // A description is announced when heading toward its stop, not on arrival. Stop 0's text plays
@@ -223,12 +221,12 @@ if ((base.llStringLength(SpeakThis) > new OpenSim.Region.ScriptEngine.Shared.LSL
 PlayThis = base.llList2String(lSounds, count);
 if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Playing:") + PlayThis));
 if ((base.llStringLength(PlayThis) > new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))) base.llPlaySound(PlayThis, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
-base.llSetTimerEvent((double)(double)INTERVAL);
+base.llSetTimerEvent((double)INTERVAL);
 }
 public void moving_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
-// Bit 32 is CHANGED_LINK, raised when an avatar sits down or stands up.
-if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32) {
+// CHANGED_LINK is raised when an avatar sits down or stands up.
+if (change & CHANGED_LINK) {
 av = base.llAvatarOnSitTarget();
 if (av) {
 base.state("moving");
@@ -245,22 +243,22 @@ base.llResetScript();
 
 public void moving_event_timer() {
 timeout++;
-if (timeout % new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(20) == new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llMessageLinked(-1, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("FLAP"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""));
-if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llSetText((string)((new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Timeout... \n") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)timeout)), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
+if (timeout % new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(20) == new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llMessageLinked(LINK_SET, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("FLAP"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""));
+if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llSetText((string)((new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Timeout... \n") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)timeout)), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d));
 // Anything farther than 0.49999 m still counts as travelling. At exactly that distance neither
 // this test nor the arrival test below matches, and the tick does nothing.
-if (base.llVecMag(base.llGetPos() - TargetLocation) > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
+if (base.llVecMag(base.llGetPos() - TargetLocation) > (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
 // After 600 ticks (30 s) without arriving, physical movement is abandoned and the object steps
 // there directly.
-if (timeout > (double)(double)((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(30) / INTERVAL)) {
+if (timeout > (double)((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(30) / INTERVAL)) {
 if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Timeout!")));
 base.state("setposition");
 };
 // The move target is only 1 m ahead along the heading. Stepping it forward each tick keeps speed
 // bounded instead of flinging the object across a long leg.
-base.llMoveToTarget((base.llVecNorm(TargetLocation - base.llGetPos()) * (float)(int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)) + base.llGetPos(), (double)(double)DAMPING);
+base.llMoveToTarget((base.llVecNorm(TargetLocation - base.llGetPos()) * (float)(int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)) + base.llGetPos(), (double)DAMPING);
 };
-if (base.llVecMag(base.llGetPos() - TargetLocation) < (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
+if (base.llVecMag(base.llGetPos() - TargetLocation) < (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
 if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("At location: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)base.llGetPos()));
 base.state("speaking");
 };
@@ -272,13 +270,13 @@ i = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
 }
 public void setposition_event_state_entry() {
 // Physics is turned off because llSetPos does not move a physical object.
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.FALSE));
-base.llSetTimerEvent((double)(double)INTERVAL);
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(PRIM_PHYSICS, SecondLife.Script.FALSE));
+base.llSetTimerEvent((double)INTERVAL);
 }
 
 public void setposition_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
-if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32) {
+if (change & CHANGED_LINK) {
 av = base.llAvatarOnSitTarget();
 if (av) {
 base.llWhisper(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Please stay seated"));
@@ -288,18 +286,18 @@ else {
 base.state("end");
 }
 }
-if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1) {
+if (change & CHANGED_INVENTORY) {
 }
 }
 public void setposition_event_timer() {
-if (base.llVecMag(base.llGetPos() - TargetLocation) > (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
+if (base.llVecMag(base.llGetPos() - TargetLocation) > (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
 if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("setposition llLookAt: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)TargetLocation));
 // Each tick steps 0.5 m toward the target. From 3 m away, six ticks bring the distance to 0, which
 // is about 0.3 s.
-base.llSetPos((base.llVecNorm(TargetLocation - base.llGetPos()) * (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.5)) + base.llGetPos());
-base.llLookAt(TargetLocation, (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(10), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(10));
+base.llSetPos((base.llVecNorm(TargetLocation - base.llGetPos()) * (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.5)) + base.llGetPos());
+base.llLookAt(TargetLocation, (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(10), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(10));
 }
-if (base.llVecMag(base.llGetPos() - TargetLocation) < (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
+if (base.llVecMag(base.llGetPos() - TargetLocation) < (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.49999)) {
 if (_debug != new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)) base.llOwnerSay((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("At location: ") + (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)base.llGetPos()));
 base.state("speaking");
 }
@@ -326,13 +324,13 @@ public void speaking_event_state_exit() {
 base.llSetTimerEvent(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
 }
 public void end_event_state_entry() {
-// Link 0 message to every prim in the set (-1), sent before the rider is unseated.
-base.llMessageLinked(-1, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("SIT"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""));
-base.llSetAlpha(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d), -1);
+// Link message 0 to every prim in the set, sent before the rider is unseated.
+base.llMessageLinked(LINK_SET, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("SIT"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""));
+base.llSetAlpha(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d), ALL_SIDES);
 base.llSetTimerEvent(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
 // Physics off so the object stays where it stopped while waiting to be deleted.
-base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(3, SecondLife.Script.FALSE));
+base.llSetPrimitiveParams(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(PRIM_PHYSICS, SecondLife.Script.FALSE));
 av = base.llAvatarOnSitTarget();
 if (av) {
 base.llWhisper(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (base.llKey2Name(av) + new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(" thank you for taking the tour")));
@@ -346,7 +344,7 @@ base.llSetTimerEvent(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger
 }
 public void end_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change) {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString av;
-if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)32) {
+if (change & CHANGED_LINK) {
 av = base.llAvatarOnSitTarget();
 if (av) {
 base.llWhisper(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Please stay seated"));
@@ -355,7 +353,7 @@ base.llWhisper(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), n
 base.state("moving");
 }
 }
-if (change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1) {
+if (change & CHANGED_INVENTORY) {
 }
 }
 public void end_event_on_rez(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger param) {

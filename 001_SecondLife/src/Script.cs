@@ -15,17 +15,17 @@ namespace SecondLife {
   public void default_event_on_rez(LSL_Types.LSLInteger num){llResetScript();}
   public void default_event_state_entry(){}
   public void default_event_touch_start(LSL_Types.LSLInteger num){state("swing");}
-  public void swing_event_state_entry(){llSetTimerEvent((double)((LSL_Types.LSLFloat)INTERVAL));}
+  public void swing_event_state_entry(){llSetTimerEvent((double)INTERVAL);}
   /// <summary>
   /// Stopping leaves cnt and the rotation as they are, so a later touch resumes from the same
   /// point.
   /// </summary>
-  public void swing_event_touch_start(LSL_Types.LSLInteger num){llSetTimerEvent((double)((LSL_Types.LSLInteger)new LSL_Types.LSLInteger(0)));state("default");}
+  public void swing_event_touch_start(LSL_Types.LSLInteger num){llSetTimerEvent((double)new LSL_Types.LSLInteger(0));state("default");}
   /// <summary>
   /// Each tick turns the object 7 degrees about its local Y axis in the current direction. cnt
   /// counts net steps from the start, so the swing spans -28 to +42 degrees. The equality checks
   /// hold because cnt always moves by exactly one.
   /// </summary>
-  public void swing_event_timer(){llSetRot(llGetRot() * llEuler2Rot(((LSL_Types.LSLInteger)DIRECT) * new LSL_Types.Vector3((double)((LSL_Types.LSLInteger)new LSL_Types.LSLInteger(0)),(double)((LSL_Types.LSLInteger)STEP),(double)((LSL_Types.LSLInteger)new LSL_Types.LSLInteger(0))) * DEG_TO_RAD));cnt += ((LSL_Types.LSLInteger)DIRECT);if ((bool)(cnt == MAX)){DIRECT = -new LSL_Types.LSLInteger(1);}else if ((bool)(cnt == MIN)){DIRECT = new LSL_Types.LSLInteger(1);}}
+  public void swing_event_timer(){llSetRot(llGetRot() * llEuler2Rot(DIRECT * new LSL_Types.Vector3((double)new LSL_Types.LSLInteger(0),(double)STEP,(double)new LSL_Types.LSLInteger(0)) * DEG_TO_RAD));cnt += DIRECT;if ((bool)(cnt == MAX)){DIRECT = -new LSL_Types.LSLInteger(1);}else if ((bool)(cnt == MIN)){DIRECT = new LSL_Types.LSLInteger(1);}}
  }
 }

@@ -40,7 +40,7 @@ public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseCl
 	
 	private void init()
 	{
-		llSetTimerEvent((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+		llSetTimerEvent((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
 		gtouch = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
 		gAv = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("");
 		gAvKey = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)"00000000-0000-0000-0000-000000000000";
@@ -71,7 +71,7 @@ public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseCl
 		gAvList = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[]{});
 		// The channel is a random negative number, which dialog buttons can use but ordinary typed
 		// chat cannot reach easily.
-		CHAN = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)llFrand((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100000000)) * (int)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
+		CHAN = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)llFrand((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(100000000)) * (int)(-new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 		Handle = llListen((int)CHAN, (string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""), (string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""), (string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""));
 		// Channel 24 only hears the owner and is used for the "results" command, matched
 		// case-insensitively.
@@ -97,7 +97,7 @@ public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseCl
 			llInstantMessage((string)gAvKey, (string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Touch this panel again to stop the quiz."));
 			// The time limit is Timespan minutes expressed in seconds. With the default of 10, the
 			// timer fires after 600 seconds.
-			llSetTimerEvent((double)(double)(Timespan * (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(60)));
+			llSetTimerEvent((double)(Timespan * (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(60)));
 		}
 		// After the block above, gAv already holds the new taker, so a first touch falls through
 		// to the final branch and starts reading. Touches by anyone else get the wait message.

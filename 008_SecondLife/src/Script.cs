@@ -118,7 +118,7 @@ this.llStopAnimation((string)this.animation);
 this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0),-1); 
 this.set_text(); 
 // The name is cleared so a later stand-up does not try to stop an animation from an earlier sit.
-this.animation = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""); 
+this.animation = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""); 
 } 
 } 
 } 

@@ -14,15 +14,15 @@ namespace SecondLife
             this.Switch = FALSE;
             // -1 is ALL_SIDES in LSL, so both colour calls paint every face of the prim.
             this.side = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)(-1);
-            this.green = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(223), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
-            this.red = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(237), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+            this.green = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(223), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+            this.red = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(237), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
         }
 
         public void default_event_state_entry()
         {
             // The script is suspended for the half second; events raised meanwhile are handled
             // once the sleep ends.
-            this.llSleep((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.5));
+            this.llSleep((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.5));
         }
 
         public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)

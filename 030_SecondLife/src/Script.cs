@@ -13,7 +13,7 @@ namespace SecondLife
         public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)
         {
             // Channel 0 is public chat, so everyone nearby hears it.
-            base.llSay((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(((OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)(int)0))), (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("That's correct! The ramp portion of this curb ramp is at least 36 inches in width")));
+            base.llSay(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("That's correct! The ramp portion of this curb ramp is at least 36 inches in width"));
         }
     }
 } 

@@ -8,7 +8,7 @@ namespace SecondLife
             // Sets the floating label: white (each colour channel 1 on a 0–1 scale) and fully
             // opaque (alpha 1.0). Runs on each entry to the default state, so a reset restores the
             // label.
-            llSetText((string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click Me"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0));
+            llSetText((string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click Me"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0));
         }
 
         public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)

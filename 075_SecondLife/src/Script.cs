@@ -21,7 +21,7 @@ namespace SecondLife
         {
             // Colour (1, 1, 1) is white and alpha 1.0 is fully opaque; each channel must lie in 0
             // to 1.
-            llSetText(new LSL_Types.LSLString("Braille"), new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1), (double)(double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1), (double)(double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1)), (double)(double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0));
+            llSetText(new LSL_Types.LSLString("Braille"), new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1), (double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1), (double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1)), (double)new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0));
         }
     }
 }

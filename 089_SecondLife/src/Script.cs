@@ -7,7 +7,7 @@ namespace SecondLife {
         public void default_event_state_entry() {
             // Color 1,1,1 is white and alpha 1 is fully opaque. The text stays until changed, even
             // after the script stops.
-            this.llSetText(((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click Me to Visit the\n\n Online Version of the Toolkit"))), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3(((double)(((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))))), ((double)(((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))))), ((double)(((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)))))), ((double)(((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1))))));
+            this.llSetText(((string)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click Me to Visit the\n\n Online Version of the Toolkit"))), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3(((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1))));
         }
         public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number) {
             // Only the first toucher (index 0) gets the dialog; when several avatars touch in the

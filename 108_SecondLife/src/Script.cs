@@ -11,10 +11,10 @@ namespace SecondLife
         {
             // An empty string clears any floating text the object had; the white color and full
             // alpha then have no visible effect.
-            base.llSetText(((string) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("")), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3(((double) ((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)))
-                , ((double) ((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)))
-                , ((double) ((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)))
-            ), ((double) ((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1))));
+            base.llSetText(((string) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("")), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3(((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))
+                , ((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))
+                , ((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))
+            ), ((double) new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1)));
             return;
         }
 

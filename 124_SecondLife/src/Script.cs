@@ -18,7 +18,7 @@ namespace SecondLife {
         {
             // Color is RGB on a 0–1 scale, so 1,1,1 is white. The alpha of 3.0 is above the 0–1
             // range and is clamped to 1, giving fully opaque text.
-            base.llSetText(((LSL_Types.LSLString)(new LSL_Types.LSLString("Oral Interpreter"))), new LSL_Types.Vector3(((LSL_Types.LSLFloat)(new LSL_Types.LSLFloat(1.0))), ((LSL_Types.LSLFloat)(new LSL_Types.LSLFloat(1.0))), ((LSL_Types.LSLFloat)(new LSL_Types.LSLFloat(1.0)))), ((LSL_Types.LSLFloat)(new LSL_Types.LSLFloat(3.0))));
+            base.llSetText(new LSL_Types.LSLString("Oral Interpreter"), new LSL_Types.Vector3(new LSL_Types.LSLFloat(1.0), new LSL_Types.LSLFloat(1.0), new LSL_Types.LSLFloat(1.0)), new LSL_Types.LSLFloat(3.0));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace SecondLife
 /// text into two lines.
 /// </summary>
 public void default_event_state_entry()
-{        base.llSetText((string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click for Information \n about Notice Requirements"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
+{        base.llSetText((string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click for Information \n about Notice Requirements"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1d), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0d)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 }
     }
 }

@@ -18,7 +18,7 @@ namespace SecondLife
             // opacity. The blank line in the text spaces the two lines apart.
             llSetText((string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click Me to Visit the\n\n Online Checklist")
                     // =>(float r, float g, float b)
-                  , new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1));
+                  , new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1));
         }
         public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)
         {

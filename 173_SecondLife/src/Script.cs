@@ -9,11 +9,11 @@ namespace SecondLife
         // Declaring and assigning vars to default values.
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString Texture = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("");
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Interpolate_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Start_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 End_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Start_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 End_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Interpolate_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Start_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 End_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Start_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 End_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat Start_Alpha = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat End_Alpha = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Emissive = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
@@ -25,14 +25,14 @@ namespace SecondLife
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat Radius = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat Begin_Angle = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat End_Angle = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0);
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Omega = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Omega = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Follow_Source = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Follow_Velocity = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Wind = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Bounce = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat Minimum_Speed = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat Maximum_Speed = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0);
-        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Acceleration = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
+        private OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 Acceleration = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0));
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger Target = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
         private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString Target_Key = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("");
         
@@ -74,13 +74,13 @@ namespace SecondLife
             Interpolate_Scale = OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.TRUE;
             // The particle is 0.1 by 0.1. The third component is 0, since particles are flat
             // quads.
-            Start_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
-            End_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+            Start_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+            End_Scale = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
             Interpolate_Colour = OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.TRUE;
             // White at full alpha. Colour interpolation is on, but start and end match, so nothing
             // visibly changes.
-            Start_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
-            End_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
+            Start_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
+            End_Colour = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
             Start_Alpha = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1);
             End_Alpha = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1);
             // Emissive particles glow at full brightness regardless of scene lighting.
@@ -98,7 +98,7 @@ namespace SecondLife
             Radius = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
             Begin_Angle = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
             End_Angle = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.03);
-            Omega = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+            Omega = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
             // Follow source keeps particles positioned relative to the object, so they move when
             // it moves.
             Follow_Source = OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.TRUE;
@@ -109,7 +109,7 @@ namespace SecondLife
             // Together with the 0.1 upward acceleration, this produces the slow rise.
             Minimum_Speed = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1);
             Maximum_Speed = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1);
-            Acceleration = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1));
+            Acceleration = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1));
             Target = OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.FALSE;
             // The target flag is off, so this all-zero key has no effect. It is still passed
             // because the rule list always includes it.

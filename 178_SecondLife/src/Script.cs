@@ -11,7 +11,7 @@ public Script() {}
 public void default_event_touch_start(LSL_Types.LSLInteger total_number)
 {
 // Channel 0 is the public chat channel.
-llSay(((global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)(int)new  global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)), ((global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)(string)new  global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Becoming a Master of Pedestrian Accessibility was no easy task. \n And yet there is still so much yet to learn. Make sure you check out the resource center when you\'re done with your adventure. \n Only by learning the information there, you will eventually become a member of the ADA Elite Force.")));
+llSay(new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Becoming a Master of Pedestrian Accessibility was no easy task. \n And yet there is still so much yet to learn. Make sure you check out the resource center when you\'re done with your adventure. \n Only by learning the information there, you will eventually become a member of the ADA Elite Force."));
 }
 } 
 }

@@ -9,7 +9,7 @@ namespace SecondLife
         {
             // The color vector (1,1,1) gives white text and alpha 1.0 makes it fully opaque. The
             // text stays over the object after the script stops.
-            llSetText((string) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click Me to Visit the\n\n Online Version of the Toolkit"), (global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double) (double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double) (double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double) (double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double) (double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0));
+            llSetText((string) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Click Me to Visit the\n\n Online Version of the Toolkit"), new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1), (double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)), (double) new global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0));
         } 
         public void default_event_touch_start(global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)
         {

@@ -21,7 +21,7 @@ namespace SecondLife
         #pragma warning restore 0414
         public void default_event_state_entry()
         {
-            llSetText((LSL_String)llGetObjectName(),(LSL_Vector)new LSL_Vector( (new LSL_Integer(0)),(new LSL_Integer(1)),(new LSL_Integer(0))),(LSL_Float)(new LSL_Integer(1)));
+            llSetText((LSL_String)llGetObjectName(),new LSL_Vector( (new LSL_Integer(0)),(new LSL_Integer(1)),(new LSL_Integer(0))),(LSL_Float)(new LSL_Integer(1)));
             // The texture count is read only here, so the wrap check on touch uses the count from
             // the last reset; inventory changes reset the script to refresh it.
             number = (LSL_Integer)llGetInventoryNumber((new LSL_Integer(0)));
@@ -50,12 +50,12 @@ namespace SecondLife
                 item = (LSL_String)llGetInventoryName((new LSL_Integer(0)),(int)choice);
                 // An empty name means no texture at this index, for example when the inventory
                 // holds none; nothing changes then.
-                if (item != ((LSL_String)(new LSL_String( ""))))
+                if (item != new LSL_String( ""))
                 {
                     llSetTexture((LSL_String)item,(new LSL_Integer(-1)));
                     // The display is one-based: showing index 0 of 3 gives "1/3".
                     llSetText((LSL_String)(llGetObjectName() + (new LSL_String("\n")) + (LSL_String)(choice +  (new LSL_Integer(1))) +  
-                            (new LSL_String("/")) + (LSL_String)number+ (new LSL_String(" name: ")) + (LSL_String)item),(LSL_Vector)new LSL_Vector( (new LSL_Integer(0)),(new LSL_Integer(1)),(new LSL_Integer(0))),(LSL_Float)(new LSL_Integer(1)));
+                            (new LSL_String("/")) + (LSL_String)number+ (new LSL_String(" name: ")) + (LSL_String)item),new LSL_Vector( (new LSL_Integer(0)),(new LSL_Integer(1)),(new LSL_Integer(0))),(LSL_Float)(new LSL_Integer(1)));
                     choice++;
                 } 
             }

@@ -114,7 +114,7 @@ if ((((llDetectedKey(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3 SurfaceCoords = llDetectedTouchST(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
 // The touch position across the face (0 to 1) picks the action. The middle band, strictly between
 // 0.3 and 0.7, opens the delay menu.
-if ((0 != (((((SurfaceCoords.x > (0.3)) && ((SurfaceCoords.x < (0.7)))))?1:0))))
+if (SurfaceCoords.x > 0.3 && SurfaceCoords.x < 0.7)
 {
 OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString AgentKey = llDetectedKey(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
 llDialog(AgentKey, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("Please select number of seconds before an auto-advance (0 = disabled)"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("0"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("1"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("2"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("5"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("10"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("15"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("20"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("30"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("45"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("60"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("120"), new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("240")), controlchannel);
@@ -122,14 +122,14 @@ llDialog(AgentKey, new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("P
 else
 {
 // The left edge, at 0.3 or below, goes back one slide.
-if ((0 != ((((SurfaceCoords.x <= (0.3))?1:0)))))
+if (SurfaceCoords.x <= 0.3)
 {
 PreviousSlide();
 }
 else
 {
 // The right edge, at 0.7 or above, goes forward one slide.
-if ((0 != ((((SurfaceCoords.x >= (0.7))?1:0)))))
+if (SurfaceCoords.x >= 0.7)
 {
 NextSlide();
 }
@@ -151,7 +151,7 @@ public void default_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.L
 {
 // Any inventory change restarts the script, so state_entry recounts the textures and reopens the
 // listener, and the show goes back to the first slide.
-if ((0 != (((change & (LSL_Types.LSLInteger)CHANGED_INVENTORY))?1:0))){ llResetScript();};
+if (change & CHANGED_INVENTORY){ llResetScript();};
 return;
 }
 

@@ -14,7 +14,7 @@ public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.Scri
     public Script()
     {
         liftAmount = new LSLInteger(5);
-        isUp = -new LSLInteger(0);
+        isUp = ScriptBaseClass.FALSE;
     }
 
     private void movePlatform()
@@ -36,7 +36,7 @@ public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.Scri
             // platform to its starting height.
             llSetPos(llGetPos() + new Vector3(0, 0, -1 * (int)liftAmount));
             llSay(0, "Going down!");
-            isUp = -new LSLInteger(0);
+            isUp = ScriptBaseClass.FALSE;
             LSLString av = llAvatarOnSitTarget();
             llUnSit(av);
         }

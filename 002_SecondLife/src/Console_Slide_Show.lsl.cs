@@ -18,12 +18,12 @@ namespace SecondLife
         {
             LSL_Types.LSLString idname = new LSL_Types.LSLString("");
             LSL_Types.LSLInteger counter = new LSL_Types.LSLInteger(0);
-            // Type 0 is textures. The list is filled once here, and touches use only its length,
+            // The list is filled once here, and touches use only its length,
             // so textures added later are not counted until the script restarts.
-            LSL_Types.LSLInteger total = base.llGetInventoryNumber(0);
+            LSL_Types.LSLInteger total = base.llGetInventoryNumber(INVENTORY_TEXTURE);
             for (counter = new LSL_Types.LSLInteger(0); (bool)(counter < total); counter++)
             {
-                idname = base.llGetInventoryName(0, (int)counter);
+                idname = base.llGetInventoryName(INVENTORY_TEXTURE, (int)counter);
                 inventory += idname;
             }
         }
@@ -36,8 +36,7 @@ namespace SecondLife
                 base.llSay((int)new LSL_Types.LSLInteger(0), (string)new LSL_Types.LSLString("You are now back at the beginning of the slide show."));
                 slidecount = new LSL_Types.LSLInteger(0);
             }
-            // -1 applies the texture to all faces.
-            base.llSetTexture((string)base.llGetInventoryName(0, (int)slidecount), -1);
+            base.llSetTexture((string)base.llGetInventoryName(INVENTORY_TEXTURE, (int)slidecount), ALL_SIDES);
             slidecount += (int)new LSL_Types.LSLInteger(1);
         }
     }

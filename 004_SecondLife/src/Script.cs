@@ -65,9 +65,9 @@ public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseCl
 	}
 	public void default_event_state_entry()
 	{
-		// This is the first notecard in inventory (type 7, notecards). The questions come from
+		// This is the first notecard in inventory. The questions come from
 		// that card only.
-		gCard = llGetInventoryName((int)7, (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
+		gCard = llGetInventoryName(INVENTORY_NOTECARD, (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
 		gAvList = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.list(new object[]{});
 		// The channel is a random negative number, which dialog buttons can use but ordinary typed
 		// chat cannot reach easily.
@@ -119,9 +119,9 @@ public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseCl
 	}
 	public void default_event_changed(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change)
 	{
-		// Bit 1 is an inventory change. Resetting rereads the notecard name but also empties
+		// Resetting rereads the notecard name but also empties
 		// gAvList and gAllScores, so past takers may play again.
-		if ((bool)(change & (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)1))
+		if ((bool)(change & CHANGED_INVENTORY))
 		{
 llResetScript();
 		}

@@ -21,8 +21,7 @@ namespace SecondLife
         public Script()
         {
             Switch = FALSE;
-            // A side of -1 makes llSetColor paint every face of the prim.
-            side = -1;
+            side = ALL_SIDES;
             red= new LSL_Types.Vector3(237, 0, 0);
             white= new LSL_Types.Vector3(1, 1, 1);
         }

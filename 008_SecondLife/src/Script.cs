@@ -48,13 +48,12 @@ this.listener = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)this.ll
 }
 void hide_me() 
 { 
-// -1 applies the alpha to all faces.
-this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.0),-1); 
+this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.0),OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.ALL_SIDES); 
 this.llSetText((string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""),new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)),(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.0)); 
 }
 void show_me() 
 { 
-this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0),-1); 
+this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0),OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.ALL_SIDES); 
 this.set_text(); 
 }
 public void default_event_state_entry() 
@@ -80,9 +79,9 @@ public void default_event_listen(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LS
 if(msg==(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("hide")) 
 { 
 this.hide_me(); 
-// Link number -1 sends to every prim in the set, including this one. This prim's link_message
+// LINK_SET sends to every prim in the set, including this one. This prim's link_message
 // handler therefore runs hide_me a second time, which changes nothing.
-this.llMessageLinked((int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(-1),(int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("hide"),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("00000000-0000-0000-0000-000000000000")); 
+this.llMessageLinked(OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.LINK_SET,(int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("hide"),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("00000000-0000-0000-0000-000000000000")); 
 } 
 else 
 { 
@@ -90,7 +89,7 @@ if(msg==(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("show
 { 
 this.show_me(); 
 // Like "hide", this reaches every prim, so show_me also runs a second time here.
-this.llMessageLinked((int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(-1),(int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("show"),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("00000000-0000-0000-0000-000000000000")); 
+this.llMessageLinked(OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.LINK_SET,(int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("show"),(string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString("00000000-0000-0000-0000-000000000000")); 
 } 
 } 
 } 
@@ -115,7 +114,7 @@ if((bool)((bool)(perm&(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)O
 this.llStopAnimation((string)this.animation); 
 } 
 // This restores visibility when the avatar stands, whether or not an animation was running.
-this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0),-1); 
+this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(1.0),OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.ALL_SIDES); 
 this.set_text(); 
 // The name is cleared so a later stand-up does not try to stop an animation from an earlier sit.
 this.animation = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""); 
@@ -134,7 +133,7 @@ this.animation = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString)this.ll
 this.llStartAnimation((string)this.animation); 
 // The object is hidden while occupied, but unlike hide_me, no link message is sent, so other prims
 // stay as they are.
-this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.0),-1); 
+this.llSetAlpha((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.0),OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.ALL_SIDES); 
 this.llSetText((string)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString(""),new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0),(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)),(double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.0)); 
 } 
 } 

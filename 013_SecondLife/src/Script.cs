@@ -42,7 +42,7 @@ namespace SecondLife
             // targets every face, and light_s drives both the light and full-bright.
             llSetPrimitiveParams(new list(new object[12]{new LSLInteger(23), light_s, lightcolor, intensity, radius, falloff, new LSLInteger(20), new LSLInteger(-1), light_s, new LSLInteger(25), new LSLInteger(-1), g}));
             // Resets every face to lightcolor (white) on each toggle, whether on or off.
-            llSetColor(lightcolor, -1);
+            llSetColor(lightcolor, ALL_SIDES);
         }
 
         /// <summary>Event: state_entry (http://lslwiki.net/lslwiki/wakka.php?wakka=state_entry)</summary>

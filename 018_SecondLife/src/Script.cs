@@ -22,8 +22,8 @@ public void default_event_changed(LSL_Types.LSLInteger change)
 {
     if ((llAvatarOnSitTarget() != "00000000-0000-0000-0000-000000000000")) {
     {
-        // 16 is the animation-trigger permission; the grant arrives in run_time_permissions.
-        llRequestPermissions((string)llAvatarOnSitTarget(), 16);
+        // The grant arrives in run_time_permissions.
+        llRequestPermissions((string)llAvatarOnSitTarget(), PERMISSION_TRIGGER_ANIMATION);
         return;
     }
 
@@ -34,7 +34,7 @@ public void default_event_changed(LSL_Types.LSLInteger change)
 
 public void default_event_run_time_permissions(LSL_Types.LSLInteger perm)
 {
-    LSL_Types.LSLString anim_name = llGetInventoryName(20, (int)0);
+    LSL_Types.LSLString anim_name = llGetInventoryName(INVENTORY_ANIMATION, (int)0);
     if ((anim_name != "")) {
     {
         // Stopping the default "sit" pose first lets the stored animation show instead.

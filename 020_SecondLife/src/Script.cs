@@ -44,8 +44,8 @@ llSitTarget(offset, ZERO_ROTATION);
 public void default_event_changed(LSL_Integer change)
 {
     {
-// 32 is CHANGED_LINK, which fires when an avatar sits or stands. Other changes are ignored.
-if (!(bool)(change & (LSL_Integer)32))
+// CHANGED_LINK fires when an avatar sits or stands. Other changes are ignored.
+if (!(bool)(change & CHANGED_LINK))
 {
     return;
 }

@@ -21,14 +21,14 @@ namespace SecondLife
             // out stands and other changes; an occupied sit target re-requests permission on each
             // change while the avatar stays seated.
             if (llAvatarOnSitTarget() != "00000000-0000-0000-0000-000000000000")
-                llRequestPermissions(llAvatarOnSitTarget(), 16);
+                llRequestPermissions(llAvatarOnSitTarget(), PERMISSION_TRIGGER_ANIMATION);
         }
 
         public void default_event_run_time_permissions(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger perm)
         {
             // Takes the first animation in inventory; an empty name means none is stored, so the
             // default sit pose is left playing.
-            OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString animation = llGetInventoryName(20, 0);
+            OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString animation = llGetInventoryName(INVENTORY_ANIMATION, 0);
             if (animation != "")
             {
                 llStopAnimation("sit");

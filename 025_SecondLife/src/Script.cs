@@ -12,8 +12,8 @@ namespace SecondLife
         public Script()
         {
             this.Switch = FALSE;
-            // -1 is ALL_SIDES in LSL, so both colour calls paint every face of the prim.
-            this.side = (OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)(-1);
+            // Both colour calls paint every face of the prim.
+            this.side = ALL_SIDES;
             this.green = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(223), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
             this.red = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.Vector3((double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(237), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0), (double)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0));
         }

@@ -11,9 +11,8 @@ namespace SecondLife
 
         public void default_event_state_entry()
         {
-            // Mode 19 combines ANIM_ON, LOOP and SMOOTH; face -1 targets all sides, scrolling at
-            // 0.2 per second.
-            llSetTextureAnim(19, -1, 0, 0, 0, 1, new LSL_Types.LSLFloat(0.2));
+            // Scrolls at 0.2 per second.
+            llSetTextureAnim(ANIM_ON | LOOP | SMOOTH, ALL_SIDES, 0, 0, 0, 1, new LSL_Types.LSLFloat(0.2));
         }
 
     }

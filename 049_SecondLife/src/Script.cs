@@ -16,9 +16,8 @@ namespace SecondLife
         /// </summary>
         public void default_event_state_entry()
         {
-            // Mode 19 combines the ANIM_ON, LOOP and SMOOTH flags (1+2+16). Face -1 applies it to
-            // every side. A 1x1 grid scrolls the whole texture at 0.1 per second.
-            this.llSetTextureAnim(((int)(19)), ((int)(-1)), ((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))), ((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1))));
+            // A 1x1 grid scrolls the whole texture on every side at 0.1 per second.
+            this.llSetTextureAnim(ANIM_ON | LOOP | SMOOTH, ALL_SIDES, ((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))), ((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))), ((double)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLFloat(0.1))));
         }
     }
 }

@@ -23,9 +23,8 @@ namespace SecondLife
         /// </summary>
         public void default_event_state_entry()
         {
-            // Mode 19 combines ANIM_ON, LOOP and SMOOTH (1+2+16); face -1 targets all sides. The
-            // negative rate of 0.1 scrolls the texture slowly in reverse.
-            llSetTextureAnim(19, -1, 1, (new LSLInteger(1)), new LSLFloat(1), new LSLFloat(1), new LSLFloat(-(new LSLFloat(0.1))));
+            // The negative rate of 0.1 scrolls the texture slowly in reverse.
+            llSetTextureAnim(ANIM_ON | LOOP | SMOOTH, ALL_SIDES, 1, (new LSLInteger(1)), new LSLFloat(1), new LSLFloat(1), new LSLFloat(-(new LSLFloat(0.1))));
         }
     }
 }

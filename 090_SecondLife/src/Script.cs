@@ -23,7 +23,7 @@ namespace SecondLife {
         /// re-applies camera and sit target.
         /// </summary>
         public void default_event_state_entry() {
-            llSetAlpha(1.0, -1);
+            llSetAlpha(1.0, ALL_SIDES);
             llSetCameraEyeOffset(new LSL_Vector(-3, (LSL_Integer)0, -5));
             llSetCameraAtOffset(new LSL_Vector(-2, (LSL_Integer)0, (LSL_Integer)1));
             // ROT holds Euler angles in degrees, so (0, -90, 0) becomes a -90 degree pitch about Y
@@ -39,7 +39,7 @@ namespace SecondLife {
                 if ((bool)av) {
                     llRequestPermissions(av, (LSL_Integer)PERMISSION_TRIGGER_ANIMATION);
                 } else {
-                    llSetAlpha(1.0, -1);
+                    llSetAlpha(1.0, ALL_SIDES);
                 }
             }
         }
@@ -48,8 +48,8 @@ namespace SecondLife {
                 // Stopping first lets the sit animation start over when it is already playing.
                 llStopAnimation("sit");
                 llStartAnimation("sit");
-                // Alpha -1 applies to every face, so the whole object is hidden while occupied.
-                llSetAlpha(0.0, -1);
+                // The whole object is hidden while occupied.
+                llSetAlpha(0.0, ALL_SIDES);
                 llMessageLinked(LINK_SET, (int)0, "sit", "");
             }
         }

@@ -13,9 +13,9 @@ namespace SecondLife
 
         public void default_event_state_entry()
         {
-            // SMOOTH slides the image instead of stepping frames; face -1 means every face, and a
-            // 1x1 grid scrolls the whole image at 0.03 per second.
-            llSetTextureAnim(ANIM_ON | LOOP | SMOOTH, -1, 1, 1, (double)new LSLFloat(1.0), 1, (double)new LSLFloat(0.03));
+            // SMOOTH slides the image instead of stepping frames, and a 1x1 grid scrolls the whole
+            // image at 0.03 per second.
+            llSetTextureAnim(ANIM_ON | LOOP | SMOOTH, ALL_SIDES, 1, 1, (double)new LSLFloat(1.0), 1, (double)new LSLFloat(0.03));
         }
 
     }

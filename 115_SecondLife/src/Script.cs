@@ -9,9 +9,8 @@ namespace SecondLife {
         /// Runs once when the default state is entered.
         /// </summary>
         public void default_event_state_entry() {
-            // Mode 19 is ANIM_ON, LOOP and SMOOTH combined; face -1 covers all sides; 1x1 frames
-            // with zero start and length scroll at 0.05 per second.
-            this.llSetTextureAnim(19, -1, ((int)(new LSLInteger(1))), ((int)(new LSLInteger(1))), ((double)(new LSLInteger(0))), ((double)(new LSLInteger(0))), ((double)(new LSLFloat(0.05))));
+            // 1x1 frames with zero start and length scroll at 0.05 per second.
+            this.llSetTextureAnim(ANIM_ON | LOOP | SMOOTH, ALL_SIDES, ((int)(new LSLInteger(1))), ((int)(new LSLInteger(1))), ((double)(new LSLInteger(0))), ((double)(new LSLInteger(0))), ((double)(new LSLFloat(0.05))));
         }
     }
 }

@@ -34,9 +34,9 @@ namespace SecondLife
         
         public void default_event_changed(global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger change)
         {
-            // Change flag 32 is CHANGED_LINK; a seated avatar joins the link set, so this fires on
+            // A seated avatar joins the link set, so CHANGED_LINK fires on
             // sit and on stand, and the check below skips the stand case.
-            if((bool)((change & (global::OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger)(32))))
+            if((bool)((change & global::OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.CHANGED_LINK)))
             {
                 // The half-second pause gives the sit-target move time to carry the avatar to the
                 // target before they are stood up.

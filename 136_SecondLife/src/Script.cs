@@ -20,7 +20,7 @@ namespace SecondLife {
         }
         
         public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number) {
-            base.llGiveInventory(base.llDetectedKey(0), base.llGetInventoryName(7, 0));
+            base.llGiveInventory(base.llDetectedKey(0), base.llGetInventoryName(INVENTORY_NOTECARD, 0));
         }
     }
 }

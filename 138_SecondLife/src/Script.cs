@@ -18,8 +18,7 @@ namespace SecondLife
 		public Script()
 		{
 			Switch = ScriptBaseClass.FALSE;
-			// Side -1 applies the colour to every face of the prim.
-			side = -1;
+			side = ScriptBaseClass.ALL_SIDES;
 			// LSL colour components run from 0 to 1; 233 is out of range, so the face shows plain
 			// green.
 			green = new LSL_Vector(0, 233, 0);

@@ -37,8 +37,8 @@ public partial class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.Scri
 
     public void default_event_changed(LSL_Integer change)
     {
-        // 32 is the CHANGED_LINK flag, raised when an avatar sits or stands.
-        if (((bool)(change & (LSL_Integer)(32))))
+        // CHANGED_LINK is raised when an avatar sits or stands.
+        if (((bool)(change & CHANGED_LINK)))
         {
             // The pause lets the sit complete at the target before the avatar is stood up.
             llSleep((LSLFloat)(0.5));

@@ -33,7 +33,7 @@ namespace SecondLife
         
         public void default_event_changed(LSLInteger change)
         {
-            if ((change & (LSLInteger)32) != 0)
+            if ((change & CHANGED_LINK) != 0)
             {
                 // The pause lets the avatar reach the sit target before being unseated.
                 llSleep((LSLFloat)0.5);

@@ -20,11 +20,11 @@ namespace SecondLife
 		{
 			// Wraps back to 0 after the last texture. If textures are removed so counter is
 			// already past the end, it resets here before the texture is fetched.
-			if ((bool)((counter >= llGetInventoryNumber((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))))))
+			if ((bool)((counter >= llGetInventoryNumber(OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.INVENTORY_TEXTURE))))
 			{
 				counter = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
 			}
-			llSetTexture((string)llGetInventoryName((int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0)), (int)counter), (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)));
+			llSetTexture((string)llGetInventoryName(OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.INVENTORY_TEXTURE, (int)counter), (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1)));
 			counter += (int)(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1));
 		}
 	}

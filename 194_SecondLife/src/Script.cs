@@ -24,7 +24,7 @@ namespace SecondLife
             llSetText((LSL_String)llGetObjectName(),new LSL_Vector( (new LSL_Integer(0)),(new LSL_Integer(1)),(new LSL_Integer(0))),(LSL_Float)(new LSL_Integer(1)));
             // The texture count is read only here, so the wrap check on touch uses the count from
             // the last reset; inventory changes reset the script to refresh it.
-            number = (LSL_Integer)llGetInventoryNumber((new LSL_Integer(0)));
+            number = (LSL_Integer)llGetInventoryNumber(INVENTORY_TEXTURE);
             choice = (LSL_Integer)0;
         }
 
@@ -47,12 +47,12 @@ namespace SecondLife
                 {
                     choice=(LSL_Integer)0;
                 }
-                item = (LSL_String)llGetInventoryName((new LSL_Integer(0)),(int)choice);
+                item = (LSL_String)llGetInventoryName(INVENTORY_TEXTURE,(int)choice);
                 // An empty name means no texture at this index, for example when the inventory
                 // holds none; nothing changes then.
                 if (item != new LSL_String( ""))
                 {
-                    llSetTexture((LSL_String)item,(new LSL_Integer(-1)));
+                    llSetTexture((LSL_String)item,ALL_SIDES);
                     // The display is one-based: showing index 0 of 3 gives "1/3".
                     llSetText((LSL_String)(llGetObjectName() + (new LSL_String("\n")) + (LSL_String)(choice +  (new LSL_Integer(1))) +  
                             (new LSL_String("/")) + (LSL_String)number+ (new LSL_String(" name: ")) + (LSL_String)item),new LSL_Vector( (new LSL_Integer(0)),(new LSL_Integer(1)),(new LSL_Integer(0))),(LSL_Float)(new LSL_Integer(1)));
@@ -63,8 +63,7 @@ namespace SecondLife
 
         public void default_event_changed(LSL_Integer change)
         {
-            // Bit 1 is the inventory-changed flag.
-            if ((change & (LSL_Integer)1)) 
+            if ((change & CHANGED_INVENTORY)) 
             {
                 llResetScript();
             }

@@ -20,54 +20,54 @@ public class Script : ScriptBaseClass
 
     public void default_event_timer()
     {
-LSL_Types.LSLFloat hours = 0.0;
-LSL_Types.LSLInteger utc_adjust = llFloor(llGetWallclock());
-LSL_Types.LSLInteger today_minutes = llFloor((utc_adjust / ((int)60)));
-LSL_Types.LSLInteger day_hours = llFloor((today_minutes / ((int)60)));
+LSL_Types.LSLFloat degrees = 0.0;
+LSL_Types.LSLInteger wallclock = llFloor(llGetWallclock());
+LSL_Types.LSLInteger today_minutes = llFloor((wallclock / 60));
+LSL_Types.LSLInteger day_hours = llFloor((today_minutes / 60));
         // Integer division above drops the seconds, so this leaves the minutes past the hour, 0 to
         // 59.
-        today_minutes -= ((int)(day_hours * ((int)60)));
+        today_minutes -= ((int)(day_hours * 60));
 LSL_Types.Vector3 euler;
 LSL_Types.Quaternion rot;
         // Hour 12 stays 12 and gives 360 degrees, the same pose as 0.
-        if (day_hours > ((int)12))
+        if (day_hours > 12)
         {
-            day_hours -= ((int)12);
+            day_hours -= 12;
         }
         // Each full ten minutes adds 5 degrees, a sixth of the 30 degrees per hour.
-        if (today_minutes < ((int)10))
+        if (today_minutes < 10)
         {
-            hours = (day_hours * ((int)30));
+            degrees = (day_hours * 30);
         }
         else
         {
-            if (today_minutes < ((int)20))
+            if (today_minutes < 20)
             {
-                hours = ( day_hours * ((int)30) ) + ((int)5);
+                degrees = ( day_hours * 30 ) + 5;
             }
             else
             {
-                if (today_minutes < ((int)30))
+                if (today_minutes < 30)
                 {
-                    hours = ( day_hours * ((int)30) ) + ((int)10);
+                    degrees = ( day_hours * 30 ) + 10;
                 }
                 else
                 {
-                    if (today_minutes < ((int)40))
+                    if (today_minutes < 40)
                     {
-                        hours = ( day_hours * ((int)30) ) + ((int)15);
+                        degrees = ( day_hours * 30 ) + 15;
                     }
                     else
                     {
-                        if (today_minutes < ((int)50))
+                        if (today_minutes < 50)
                         {
-                            hours = ( day_hours * ((int)30) ) + ((int)20);
+                            degrees = ( day_hours * 30 ) + 20;
                         }
                         else
                         {
-                            if (today_minutes < ((int)60))
+                            if (today_minutes < 60)
                             {
-                                hours = ( day_hours * ((int)30) ) + ((int)25);
+                                degrees = ( day_hours * 30 ) + 25;
                             }
                         }
                     }
@@ -76,7 +76,7 @@ LSL_Types.Quaternion rot;
         }
         // The angle is negated so the hand turns clockwise about the local Z axis. For example,
         // 15:47 gives 3*30 + 20 = 110 degrees.
-        euler = new LSL_Types.Vector3(((int)0), ((int)0), (-hours));
+        euler = new LSL_Types.Vector3(0, 0, (-degrees));
         // Euler angles for llEuler2Rot are in radians, so the degree value is scaled by PI/180
         // here.
         euler *= 0.01745329238474369;

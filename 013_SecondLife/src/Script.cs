@@ -20,14 +20,10 @@ namespace SecondLife
         LSLFloat falloff = new LSLFloat(0.0);
         LSLFloat glow = new LSLFloat(0.1);
 
-        /// <summary>Constructor Method</summary>
         public Script()
         {
         }
 
-        /// <returns>
-        ///  void
-        /// </returns>
         private void switchit()
         {
             // Glow stays 0.0 when switching off and takes the configured glow only when switching
@@ -52,9 +48,6 @@ namespace SecondLife
         }
 
         /// <summary>Event: touch_start (http://lslwiki.net/lslwiki/wakka.php?wakka=touch_start)</summary>
-        /// <returns>
-        ///  void
-        /// </returns>
         public void default_event_touch_start(LSLInteger total_number)
         {
             switchit();

@@ -1,6 +1,3 @@
-/*****************************************************
-  This is a generated source from LSLConverter
- *****************************************************/
 using OpenSim.Region.ScriptEngine.Shared;
 using OpenSim.Region.ScriptEngine.Shared.Api.Runtime;
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;

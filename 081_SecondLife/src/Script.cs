@@ -1,11 +1,9 @@
 using OpenSim.Region.ScriptEngine.Shared;
 using OpenMetaverse;
 using OpenSim.Region.Framework.Scenes;
-using OpenSim.Region.ScriptEngine.Shared;
 using OpenSim.Region.ScriptEngine.Shared.Api.Runtime;
 using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 using OpenSim.Region.ScriptEngine.Shared.CodeTools;
-using OpenSim.Region.ScriptEngine.Shared.ScriptBase;
 namespace SecondLife {
 public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass
 {

@@ -25,12 +25,12 @@ public class Script : OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseCl
 	// User-defined functions
 	private OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger IsNameOnList(OpenSim.Region.ScriptEngine.Shared.LSL_Types.list namelist, OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString name)
 	{
-		OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger RetVal = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
+		OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger i = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0);
 		OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger X = llGetListLength(namelist);
 		// This is a linear scan by display name. An empty list returns FALSE at once.
-		for (RetVal = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0); RetVal <= X - (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1); RetVal++)
+		for (i = new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0); i <= X - (int)new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(1); i++)
 		{
-			if ((string)llList2String(namelist, (int)RetVal) == (string)name)
+			if ((string)llList2String(namelist, (int)i) == (string)name)
 			{
 				return OpenSim.Region.ScriptEngine.Shared.ScriptBase.ScriptBaseClass.TRUE;
 			}

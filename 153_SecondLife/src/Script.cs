@@ -106,7 +106,7 @@ llResetTime();
 return;
 }
 
-public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger agent)
+public void default_event_touch_start(OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger total_number)
 {
 // Only the owner's touch is acted on. Other people's touches are ignored.
 if ((((llDetectedKey(new OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLInteger(0))) == (llGetOwner()))))

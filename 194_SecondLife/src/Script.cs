@@ -33,7 +33,7 @@ namespace SecondLife
             llResetScript();
         }
 
-        public void default_event_touch_start(LSL_Integer numbert)
+        public void default_event_touch_start(LSL_Integer total_number)
         {
             
              

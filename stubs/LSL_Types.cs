@@ -138,7 +138,6 @@ namespace OpenSim.Region.ScriptEngine.Shared
             public static explicit operator bool(LSLString s) { return KeyIsTrue(s.m_string); }
             public static bool operator true(LSLString s) { return KeyIsTrue(s.m_string); }
             public static bool operator false(LSLString s) { return !KeyIsTrue(s.m_string); }
-            public static bool operator !(LSLString s) { return !KeyIsTrue(s.m_string); }
 
             public static LSLString operator +(LSLString a, LSLString b) { return new LSLString((string)a + (string)b); }
             public static bool operator ==(LSLString a, LSLString b) { return (string)a == (string)b; }
